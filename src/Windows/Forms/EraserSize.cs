@@ -1,7 +1,7 @@
 using System.Drawing.Drawing2D;
 using System.Windows.Forms;
 using BelveZa.CombatGrid.Drawing;
-using BelveZa.CombatGrid.Resources;
+using BelveZa.CombatGrid.Properties;
 
 namespace BelveZa.CombatGrid.Windows.Forms
 {

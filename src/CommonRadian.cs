@@ -1,0 +1,14 @@
+namespace BelveZa.CombatGrid
+{
+	/// <summary>
+	/// The preset spell radii; each value is the radius in feet.
+	/// </summary>
+	enum CommonRadian
+	{
+		FiveFoot = 5,
+		TenFoot = 10,
+		TwentyFoot = 20,
+		FortyFoot = 40,
+		EightyFoot = 80
+	}
+}
