@@ -2678,6 +2678,7 @@ namespace BelveZa.CombatGrid
             clone.Classes = this.Classes;
             clone.Level = this.Level;
             clone.ExperiencePoints = this.ExperiencePoints;
+            clone.ChallengeRating = this.ChallengeRating;
             clone.Alignment = this.Alignment;
             clone.Deity = this.Deity;
             clone.Age = this.Age;

@@ -13,7 +13,7 @@ using System.Reflection;
 [assembly: System.Reflection.AssemblyCompanyAttribute("CombatGrid")]
 [assembly: System.Reflection.AssemblyConfigurationAttribute("Debug")]
 [assembly: System.Reflection.AssemblyFileVersionAttribute("1.0.0.0")]
-[assembly: System.Reflection.AssemblyInformationalVersionAttribute("1.0.0+75253e71ef2071991ceb2ae271bfd3aec1fda188")]
+[assembly: System.Reflection.AssemblyInformationalVersionAttribute("1.0.0+86c07f4a925cd98a3845c6d6c0c46f66dfa65b36")]
 [assembly: System.Reflection.AssemblyProductAttribute("CombatGrid")]
 [assembly: System.Reflection.AssemblyTitleAttribute("CombatGrid")]
 [assembly: System.Reflection.AssemblyVersionAttribute("1.0.0.0")]
