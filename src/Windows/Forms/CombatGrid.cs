@@ -1754,7 +1754,7 @@ public void LoadFromXml(IFormatProvider provider, XmlNode node)
 	// smallest index ends up first. The saved stacking order is rebuilt even though spell areas
 	// and monsters were added in two separate passes by type.
 	foreach(ControlAddInfo cadd in cic)
-		this.Controls.SetChildIndex(cadd.Control, -1);
+		this.Controls.SetChildIndex(cadd.Control, this.Controls.Count - 1);
 }
 #endregion
 		#endregion
