@@ -15,10 +15,12 @@ namespace BelveZa.CombatGrid.Windows.Forms
 
 		/// <summary>
 		/// Creates the tooltip only; the spell's text is set by the derived control once it has
-		/// its layout.
+		/// its layout. The background is transparent, so the map shows around and through the
+		/// spell.
 		/// </summary>
 		public SpellAreaBase()
 		{
+			BackColor = Color.Transparent;
 			_Tooltip = new RtfTooltip();
 			_Tooltip.AnchorTo(this);
 		}
