@@ -1,5 +1,6 @@
 using System;
 using System.ComponentModel;
+using System.Drawing;
 using System.Drawing.Design;
 using System.Windows.Forms;
 using System.Windows.Forms.Design;
@@ -29,8 +30,15 @@ namespace BelveZa.CombatGrid
 
 			Type type = context.PropertyDescriptor.PropertyType;
 			FlagsEnumCategorized editor = new FlagsEnumCategorized(type, value);
-			editor.Width = 250;
-			service.DropDownControl(editor);
+			editor.Width = 230;
+			// The editor sets its own height, so a scrolling panel keeps the drop-down on screen.
+			using (Panel host = new Panel())
+			{
+				host.AutoScroll = true;
+				host.Size = new Size(250, 300);
+				host.Controls.Add(editor);
+				service.DropDownControl(host);
+			}
 			return Enum.ToObject(type, editor.CurrentValue);
 		}
 	}

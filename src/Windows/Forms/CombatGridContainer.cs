@@ -2659,7 +2659,7 @@ namespace BelveZa.CombatGrid.Windows.Forms
 			rect = new Rectangle(rect.Location, _TSDrawingPenStylePreview.Size);
 			rect.Width -= 1;
 			rect.Height -= 1;
-			e.Graphics.Clear(Color.White);
+			e.Graphics.FillRectangle(Brushes.White, rect);
 			Border border = new Border(1, AreaBorderStyle.Solid, Color.Black);
 			border.DrawRectangle(e.Graphics, rect, BorderPosition.Inside, RectangleSides.All);
 			// The sample line runs through the vertical middle, inset 5 pixels on each side, and
@@ -2676,7 +2676,8 @@ namespace BelveZa.CombatGrid.Windows.Forms
 			Rectangle rect = new Rectangle(_TSDrawingFillColorPreview.ContentRectangle.Location, _TSDrawingFillColorPreview.Size);
 			rect.Width -= 1;
 			rect.Height -= 1;
-			e.Graphics.Clear(this._SelectedColor);
+			using (SolidBrush brush = new SolidBrush(this._SelectedColor))
+				e.Graphics.FillRectangle(brush, rect);
 			Border border = new Border(1, AreaBorderStyle.Solid, Color.Black);
 			border.DrawRectangle(e.Graphics, rect, BorderPosition.Inside, RectangleSides.All);
 		}

@@ -582,14 +582,14 @@ namespace BelveZa.CombatGrid.Windows.Forms
 			this._SizeGroup.Controls.Add(this._ReachLabelDesc);
 			this._SizeGroup.Location = new System.Drawing.Point(5, 185);
 			this._SizeGroup.Name = "_SizeGroup";
-			this._SizeGroup.Size = new System.Drawing.Size(300, 140);
+			this._SizeGroup.Size = new System.Drawing.Size(300, 158);
 			this._SizeGroup.TabIndex = 1;
 			this._SizeGroup.Text = "Size";
 			// 
 			// _SizePreDefinedLabel
 			// 
 			this._SizePreDefinedLabel.AutoSize = true;
-			this._SizePreDefinedLabel.Location = new System.Drawing.Point(8, 20);
+			this._SizePreDefinedLabel.Location = new System.Drawing.Point(8, 18);
 			this._SizePreDefinedLabel.Name = "_SizePreDefinedLabel";
 			this._SizePreDefinedLabel.TabIndex = 0;
 			this._SizePreDefinedLabel.Text = "Predefined";
@@ -597,7 +597,7 @@ namespace BelveZa.CombatGrid.Windows.Forms
 			// _SizeRadioMedium
 			// 
 			this._SizeRadioMedium.AutoSize = true;
-			this._SizeRadioMedium.Location = new System.Drawing.Point(85, 18);
+			this._SizeRadioMedium.Location = new System.Drawing.Point(8, 36);
 			this._SizeRadioMedium.Name = "_SizeRadioMedium";
 			this._SizeRadioMedium.TabIndex = 1;
 			this._SizeRadioMedium.Text = "Medium or Smaller";
@@ -606,7 +606,7 @@ namespace BelveZa.CombatGrid.Windows.Forms
 			// _SizeRadioLarge
 			// 
 			this._SizeRadioLarge.AutoSize = true;
-			this._SizeRadioLarge.Location = new System.Drawing.Point(85, 36);
+			this._SizeRadioLarge.Location = new System.Drawing.Point(8, 54);
 			this._SizeRadioLarge.Name = "_SizeRadioLarge";
 			this._SizeRadioLarge.TabIndex = 2;
 			this._SizeRadioLarge.Text = "Large";
@@ -615,7 +615,7 @@ namespace BelveZa.CombatGrid.Windows.Forms
 			// _SizeRadioHuge
 			// 
 			this._SizeRadioHuge.AutoSize = true;
-			this._SizeRadioHuge.Location = new System.Drawing.Point(85, 54);
+			this._SizeRadioHuge.Location = new System.Drawing.Point(8, 72);
 			this._SizeRadioHuge.Name = "_SizeRadioHuge";
 			this._SizeRadioHuge.TabIndex = 3;
 			this._SizeRadioHuge.Text = "Huge";
@@ -624,7 +624,7 @@ namespace BelveZa.CombatGrid.Windows.Forms
 			// _SizeRadioGargantuan
 			// 
 			this._SizeRadioGargantuan.AutoSize = true;
-			this._SizeRadioGargantuan.Location = new System.Drawing.Point(200, 18);
+			this._SizeRadioGargantuan.Location = new System.Drawing.Point(160, 36);
 			this._SizeRadioGargantuan.Name = "_SizeRadioGargantuan";
 			this._SizeRadioGargantuan.TabIndex = 4;
 			this._SizeRadioGargantuan.Text = "Gargantuan";
@@ -633,7 +633,7 @@ namespace BelveZa.CombatGrid.Windows.Forms
 			// _SizeRadioColossal
 			// 
 			this._SizeRadioColossal.AutoSize = true;
-			this._SizeRadioColossal.Location = new System.Drawing.Point(200, 36);
+			this._SizeRadioColossal.Location = new System.Drawing.Point(160, 54);
 			this._SizeRadioColossal.Name = "_SizeRadioColossal";
 			this._SizeRadioColossal.TabIndex = 5;
 			this._SizeRadioColossal.Text = "Colossal";
@@ -642,7 +642,7 @@ namespace BelveZa.CombatGrid.Windows.Forms
 			// _SizeRadioCustom
 			// 
 			this._SizeRadioCustom.AutoSize = true;
-			this._SizeRadioCustom.Location = new System.Drawing.Point(200, 54);
+			this._SizeRadioCustom.Location = new System.Drawing.Point(160, 72);
 			this._SizeRadioCustom.Name = "_SizeRadioCustom";
 			this._SizeRadioCustom.TabIndex = 6;
 			this._SizeRadioCustom.Text = "Custom";
@@ -650,14 +650,14 @@ namespace BelveZa.CombatGrid.Windows.Forms
 			// _SizeWidthLabel
 			// 
 			this._SizeWidthLabel.AutoSize = true;
-			this._SizeWidthLabel.Location = new System.Drawing.Point(8, 84);
+			this._SizeWidthLabel.Location = new System.Drawing.Point(8, 102);
 			this._SizeWidthLabel.Name = "_SizeWidthLabel";
 			this._SizeWidthLabel.TabIndex = 7;
 			this._SizeWidthLabel.Text = "Width";
 			// 
 			// _SizeWidth
 			// 
-			this._SizeWidth.Location = new System.Drawing.Point(85, 82);
+			this._SizeWidth.Location = new System.Drawing.Point(85, 100);
 			this._SizeWidth.Maximum = new decimal(new int[] { 2147483647, 0, 0, 0 });
 			this._SizeWidth.Minimum = new decimal(new int[] { 1, 0, 0, 0 });
 			this._SizeWidth.Name = "_SizeWidth";
@@ -669,14 +669,14 @@ namespace BelveZa.CombatGrid.Windows.Forms
 			// _SizeHeightLabel
 			// 
 			this._SizeHeightLabel.AutoSize = true;
-			this._SizeHeightLabel.Location = new System.Drawing.Point(150, 84);
+			this._SizeHeightLabel.Location = new System.Drawing.Point(150, 102);
 			this._SizeHeightLabel.Name = "_SizeHeightLabel";
 			this._SizeHeightLabel.TabIndex = 9;
 			this._SizeHeightLabel.Text = "Height";
 			// 
 			// _SizeHeight
 			// 
-			this._SizeHeight.Location = new System.Drawing.Point(200, 82);
+			this._SizeHeight.Location = new System.Drawing.Point(200, 100);
 			this._SizeHeight.Maximum = new decimal(new int[] { 2147483647, 0, 0, 0 });
 			this._SizeHeight.Minimum = new decimal(new int[] { 1, 0, 0, 0 });
 			this._SizeHeight.Name = "_SizeHeight";
@@ -688,14 +688,14 @@ namespace BelveZa.CombatGrid.Windows.Forms
 			// _ReachLabel
 			// 
 			this._ReachLabel.AutoSize = true;
-			this._ReachLabel.Location = new System.Drawing.Point(8, 111);
+			this._ReachLabel.Location = new System.Drawing.Point(8, 129);
 			this._ReachLabel.Name = "_ReachLabel";
 			this._ReachLabel.TabIndex = 11;
 			this._ReachLabel.Text = "Reach";
 			// 
 			// _Reach
 			// 
-			this._Reach.Location = new System.Drawing.Point(85, 109);
+			this._Reach.Location = new System.Drawing.Point(85, 127);
 			this._Reach.Maximum = new decimal(new int[] { 2147483647, 0, 0, 0 });
 			this._Reach.Name = "_Reach";
 			this._Reach.Size = new System.Drawing.Size(55, 21);
@@ -704,7 +704,7 @@ namespace BelveZa.CombatGrid.Windows.Forms
 			// _ReachLabelDesc
 			// 
 			this._ReachLabelDesc.AutoSize = true;
-			this._ReachLabelDesc.Location = new System.Drawing.Point(145, 111);
+			this._ReachLabelDesc.Location = new System.Drawing.Point(145, 129);
 			this._ReachLabelDesc.Name = "_ReachLabelDesc";
 			this._ReachLabelDesc.TabIndex = 13;
 			this._ReachLabelDesc.Text = "feet";
@@ -717,7 +717,7 @@ namespace BelveZa.CombatGrid.Windows.Forms
 			this._ColorGroup.Controls.Add(this._Transparency0Label);
 			this._ColorGroup.Controls.Add(this._Transparency100Label);
 			this._ColorGroup.Controls.Add(this._TransparencyPercentLabel);
-			this._ColorGroup.Location = new System.Drawing.Point(5, 330);
+			this._ColorGroup.Location = new System.Drawing.Point(5, 348);
 			this._ColorGroup.Name = "_ColorGroup";
 			this._ColorGroup.Size = new System.Drawing.Size(300, 105);
 			this._ColorGroup.TabIndex = 2;
@@ -975,7 +975,7 @@ namespace BelveZa.CombatGrid.Windows.Forms
 			// 
 			// _ShowMonsterParts
 			// 
-			this._ShowMonsterParts.Location = new System.Drawing.Point(5, 440);
+			this._ShowMonsterParts.Location = new System.Drawing.Point(5, 458);
 			this._ShowMonsterParts.Name = "_ShowMonsterParts";
 			this._ShowMonsterParts.Size = new System.Drawing.Size(590, 100);
 			this._ShowMonsterParts.TabIndex = 6;
@@ -2883,42 +2883,79 @@ namespace BelveZa.CombatGrid.Windows.Forms
 			((System.ComponentModel.ISupportInitialize)(this._SpellSaveDC9)).EndInit();
 			this._Tabs.ResumeLayout(false);
 			this._ButtonPanel.ResumeLayout(false);
+			this._ButtonPanel.PerformLayout();
 			this._MenuStrip.ResumeLayout(false);
+			this._MenuStrip.PerformLayout();
 			this._TabSizeAndAppearance.ResumeLayout(false);
+			this._TabSizeAndAppearance.PerformLayout();
 			this._NameGroup.ResumeLayout(false);
+			this._NameGroup.PerformLayout();
 			this._SizeGroup.ResumeLayout(false);
+			this._SizeGroup.PerformLayout();
 			this._ColorGroup.ResumeLayout(false);
+			this._ColorGroup.PerformLayout();
 			this._PhysicalDescGroup.ResumeLayout(false);
+			this._PhysicalDescGroup.PerformLayout();
 			this._DeityAlignmentGroup.ResumeLayout(false);
+			this._DeityAlignmentGroup.PerformLayout();
 			this._NotesGroupBox.ResumeLayout(false);
+			this._NotesGroupBox.PerformLayout();
 			this._TabCombat.ResumeLayout(false);
+			this._TabCombat.PerformLayout();
 			this._HPGroupBox.ResumeLayout(false);
+			this._HPGroupBox.PerformLayout();
 			this._ACGroupBox.ResumeLayout(false);
+			this._ACGroupBox.PerformLayout();
 			this._SavesGroupBox.ResumeLayout(false);
+			this._SavesGroupBox.PerformLayout();
 			this._CombatGroup.ResumeLayout(false);
+			this._CombatGroup.PerformLayout();
 			this._DRGroupBox.ResumeLayout(false);
+			this._DRGroupBox.PerformLayout();
 			this._AttackGroupBox.ResumeLayout(false);
+			this._AttackGroupBox.PerformLayout();
 			this._FullAttackGroup.ResumeLayout(false);
+			this._FullAttackGroup.PerformLayout();
 			this._SpecialGroup.ResumeLayout(false);
+			this._SpecialGroup.PerformLayout();
 			this._SpecialQualitiesGroup.ResumeLayout(false);
+			this._SpecialQualitiesGroup.PerformLayout();
 			this._TabMovement.ResumeLayout(false);
+			this._TabMovement.PerformLayout();
 			this._MovementGroup.ResumeLayout(false);
+			this._MovementGroup.PerformLayout();
 			this._AbilitiesGroup.ResumeLayout(false);
+			this._AbilitiesGroup.PerformLayout();
 			this._SkillsGroup.ResumeLayout(false);
+			this._SkillsGroup.PerformLayout();
 			this._FeatsGroup.ResumeLayout(false);
+			this._FeatsGroup.PerformLayout();
 			this._LanguagesGroup.ResumeLayout(false);
+			this._LanguagesGroup.PerformLayout();
 			this._PossessionsGroup.ResumeLayout(false);
+			this._PossessionsGroup.PerformLayout();
 			this._TabSpells.ResumeLayout(false);
+			this._TabSpells.PerformLayout();
 			this._SpellLevel0Group.ResumeLayout(false);
+			this._SpellLevel0Group.PerformLayout();
 			this._SpellLevel1Group.ResumeLayout(false);
+			this._SpellLevel1Group.PerformLayout();
 			this._SpellLevel2Group.ResumeLayout(false);
+			this._SpellLevel2Group.PerformLayout();
 			this._SpellLevel3Group.ResumeLayout(false);
+			this._SpellLevel3Group.PerformLayout();
 			this._SpellLevel4Group.ResumeLayout(false);
+			this._SpellLevel4Group.PerformLayout();
 			this._SpellLevel5Group.ResumeLayout(false);
+			this._SpellLevel5Group.PerformLayout();
 			this._SpellLevel6Group.ResumeLayout(false);
+			this._SpellLevel6Group.PerformLayout();
 			this._SpellLevel7Group.ResumeLayout(false);
+			this._SpellLevel7Group.PerformLayout();
 			this._SpellLevel8Group.ResumeLayout(false);
+			this._SpellLevel8Group.PerformLayout();
 			this._SpellLevel9Group.ResumeLayout(false);
+			this._SpellLevel9Group.PerformLayout();
 			this.ResumeLayout(false);
 			this.PerformLayout();
 		}
