@@ -318,6 +318,9 @@ public const string DefaultXmlNodeName = "CombatGrid";
 			this.Controls.Clear();
 			this.ClearAll();
 			this._HasChanged = false;
+			// The cleared controls can no longer be the selected one.
+			this.SelectedControl = null;
+			this.OnMonsterSelectionChanged(EventArgs.Empty);
 		}
 		#endregion
 
