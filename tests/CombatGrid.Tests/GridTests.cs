@@ -35,6 +35,7 @@ namespace BelveZa.CombatGrid.Tests
 					large.SpellName = "Large";
 					grid.AddSpellArea(large, new Point(50, 75));
 					grid.Controls.OfType<CircleSpell>().Single(c => c.CircleLayout == large).BringToFront();
+					Assert.True(grid.HasChanged);
 					grid.Save(file);
 					Assert.False(grid.HasChanged);
 				}
@@ -70,6 +71,28 @@ namespace BelveZa.CombatGrid.Tests
 			finally
 			{
 				File.Delete(file);
+			}
+		}
+
+		[Fact]
+		public void SelectAllThenDeleteEmptiesTheGridAndNewForgetsTheSelection()
+		{
+			using (Grid grid = new Grid())
+			{
+				grid.AddMonster(MonsterSize.Large, Size.Empty, new Point(0, 0));
+				grid.AddSpellArea(new CircleSpellArea(), new Point(100, 100));
+				grid.SelectAll();
+				Assert.NotNull(grid.SelectedControl);
+				grid.DeleteSelectedControls();
+				Assert.Empty(grid.Controls);
+
+				grid.AddMonster(MonsterSize.Huge, Size.Empty, new Point(0, 0));
+				((MonsterSquare)grid.Controls[0]).Selected = true;
+				bool raised = false;
+				grid.MonsterSelectionChanged += (sender, e) => raised = true;
+				grid.New();
+				Assert.Null(grid.SelectedControl);
+				Assert.True(raised);
 			}
 		}
 
