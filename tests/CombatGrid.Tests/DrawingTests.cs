@@ -28,7 +28,7 @@ namespace BelveZa.CombatGrid.Tests
 				OnMouseUp(new MouseEventArgs(MouseButtons.Left, 1, last.X, last.Y, 0));
 			}
 
-			public void Click(int x, int y)
+			public void ClickAt(int x, int y)
 			{
 				OnMouseMove(new MouseEventArgs(MouseButtons.None, 0, x, y, 0));
 				OnMouseDown(new MouseEventArgs(MouseButtons.Left, 1, x, y, 0));
@@ -97,12 +97,12 @@ namespace BelveZa.CombatGrid.Tests
 			{
 				surface.DrawType = DrawElementType.Polygon;
 				surface.ElementFillColor = Color.Red;
-				surface.Click(10, 10);
-				surface.Click(80, 10);
-				surface.Click(80, 80);
+				surface.ClickAt(10, 10);
+				surface.ClickAt(80, 10);
+				surface.ClickAt(80, 80);
 				Assert.Equal(Color.White.ToArgb(), surface.PixelAt(60, 30).ToArgb());
 
-				surface.Click(80, 80);
+				surface.ClickAt(80, 80);
 				surface.DrawType = DrawElementType.None;
 				Assert.Equal(Color.Red.ToArgb(), surface.PixelAt(60, 30).ToArgb());
 				Assert.Equal(Color.White.ToArgb(), surface.PixelAt(30, 60).ToArgb());
