@@ -1,5 +1,6 @@
 using System;
 using System.Linq;
+using System.Text.RegularExpressions;
 using System.Windows.Forms;
 using BelveZa.CombatGrid.Dice;
 using BelveZa.CombatGrid.Windows.Forms;
@@ -67,6 +68,38 @@ namespace BelveZa.CombatGrid.Tests
 				Assert.Equal(5, rolls.Length);
 				Assert.All(rolls, r => Assert.InRange(r, 4, 8));
 				Assert.Equal((rolls.Sum() + 5).ToString(), Find<Label>(form, "_Total").Text);
+			}
+		}
+
+		[Fact]
+		public void MassAttackRollerCountsEachResultByTheAttackRules()
+		{
+			using (MassAttackRoller form = new MassAttackRoller())
+			{
+				form.Show();
+				Find<NumericUpDown>(form, "_MARollNum").Value = 2000;
+				Find<NumericUpDown>(form, "_MARollMod").Value = 0;
+				Find<NumericUpDown>(form, "_MANumToBeat").Value = 15;
+				Find<NumericUpDown>(form, "_MACrit").Value = 19;
+				((Button)form.AcceptButton).PerformClick();
+
+				// With no modifier the total is the natural d20.
+				var results = Find<RichTextBox>(form, "_MAResults").Lines.Where(l => l.Length > 0)
+					.Select(l => Regex.Match(l, @"^Roll \d+:\s+(\d+) (.+)$"))
+					.Select(m => new { Total = int.Parse(m.Groups[1].Value), Result = m.Groups[2].Value }).ToArray();
+				Assert.Equal(2000, results.Length);
+				string[] kinds = { "Hit", "Critical Hit", "Miss", "Critical Miss" };
+				string[] totals = { "_MATotalHits", "_MATotalCritHits", "_MATotalMisses", "_MATotalCritMisses" };
+				for (int i = 0; i < kinds.Length; i++)
+				{
+					int count = results.Count(r => r.Result == kinds[i]);
+					Assert.True(count > 0, kinds[i]);
+					Assert.Equal(count.ToString(), Find<Label>(form, totals[i]).Text);
+				}
+				Assert.All(results.Where(r => r.Result == "Hit"), r => Assert.InRange(r.Total, 15, 20));
+				Assert.All(results.Where(r => r.Result == "Critical Hit"), r => Assert.InRange(r.Total, 19, 20));
+				Assert.All(results.Where(r => r.Result == "Miss"), r => Assert.InRange(r.Total, 1, 14));
+				Assert.All(results.Where(r => r.Result == "Critical Miss"), r => Assert.Equal(1, r.Total));
 			}
 		}
 

@@ -97,6 +97,31 @@ namespace BelveZa.CombatGrid.Tests
 		}
 
 		[Fact]
+		public void TooltipsShowTheMonstersShownPartsAndTheSpellsNameAndNotes()
+		{
+			using (Grid grid = new Grid())
+			{
+				Monster goblin = MonsterTests.CreateGoblin();
+				goblin.Parts = MonsterParts.Name | MonsterParts.HitPoints;
+				grid.AddMonster(goblin, new Point(0, 0));
+				MonsterSquare square = grid.Controls.OfType<MonsterSquare>().Single();
+				square.Monster.HPCurrent = 5;
+				Assert.Equal(new[] { "Goblin", "Hit Points: 5 of 7 total" }, TooltipLines(square.Tooltip));
+
+				CircleSpellArea area = new CircleSpellArea();
+				area.SpellName = "Fireball";
+				grid.AddSpellArea(area, new Point(100, 100));
+				area.SpellNotes = "6d6 fire";
+				Assert.Equal(new[] { "Fireball", "6d6 fire" }, TooltipLines(grid.Controls.OfType<CircleSpell>().Single().Tooltip));
+			}
+		}
+
+		private static string[] TooltipLines(RtfTooltip tooltip)
+		{
+			return DiceTests.Find<RichTextBox>(tooltip, "_Text").Lines.Where(l => l.Length > 0).ToArray();
+		}
+
+		[Fact]
 		public void GridKeepsItsMinimumSizes()
 		{
 			using (Grid grid = new Grid())

@@ -942,7 +942,10 @@ public const string DefaultXmlNodeName = "CombatGrid";
 
 		void _OnGCMAMCustomClick(object sender, EventArgs e)
 		{
-			this.AddMonster(MonsterSize.Custom, CustomSizeChooser.ShowPopup(this, Size.Empty));
+			// A cancelled chooser returns the empty size passed in, and then nothing is added.
+			Size size = CustomSizeChooser.ShowPopup(this, Size.Empty);
+			if (!size.IsEmpty)
+				this.AddMonster(MonsterSize.Custom, size);
 		}
 
 		void _OnGCMAddSpellCircleClick(object sender, EventArgs e)

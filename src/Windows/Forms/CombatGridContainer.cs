@@ -2008,10 +2008,9 @@ namespace BelveZa.CombatGrid.Windows.Forms
 				dialog.Color = _SelectedColor;
 				if (dialog.ShowDialog(this) == DialogResult.OK)
 				{
-					// Picking a colour also switches fill on without clearing the No Fill checks,
-					// so those checks can show "no fill" while the grid fills.
+					// Picking a colour also switches fill on and clears the No Fill checks.
 					_SelectedColor = dialog.Color;
-					_Grid.ElementFillColor = dialog.Color;
+					this.NoShapeFill = false;
 					_TSDrawingFillColorPreview.Invalidate();
 				}
 			}
@@ -2046,15 +2045,16 @@ namespace BelveZa.CombatGrid.Windows.Forms
 
 		/// <summary>
 		/// An empty or null file name means the map is untitled, so the Save dialog asks for a path
-		/// first. Cancelling it returns without saving.
+		/// first. Returns whether the map was saved: false when that dialog is cancelled or the save
+		/// fails.
 		/// </summary>
-		private void _Save()
+		private bool _Save()
 		{
 			// Save As clears _FileName before calling this, which forces the dialog.
 			if (_FileName == null || _FileName.Length <= 0)
 			{
 				if (_SaveDialog.ShowDialog(this) != DialogResult.OK)
-					return;
+					return false;
 				this._FileName = _SaveDialog.FileName;
 			}
 			try
@@ -2069,27 +2069,32 @@ namespace BelveZa.CombatGrid.Windows.Forms
 			{
 				MessageBoxes.Error(this, "Error saving file", string.Format(CultureInfo.CurrentCulture,
 					"Could not save the file.\nReason:\n{0}", ioe.Message));
+				return false;
 			}
+			return true;
 		}
 
 		/// <summary>
-		/// Offers to save unsaved changes but cannot abort the caller: both No and a cancelled Save
-		/// dialog let the following New, Open or Exit go ahead.
+		/// Offers to save unsaved changes. Returns whether the caller's New, Open or close may go
+		/// ahead: No lets it, Cancel stops it, and Yes lets it only when the map was saved.
 		/// </summary>
-		private void _DirtyCheck()
+		private bool _DirtyCheck()
 		{
 			if (_Grid.HasChanged)
 			{
-				if (MessageBoxes.Confirm(this, "Save Confirm", "Save changes?") == DialogResult.Yes)
-				{
-					_Save();
-				}
+				DialogResult result = MessageBoxes.Confirm(this, "Save Confirm", "Save changes?");
+				if (result == DialogResult.Cancel)
+					return false;
+				else if (result == DialogResult.Yes)
+					return _Save();
 			}
+			return true;
 		}
 
 		private void _OnMIFileNewClick(object sender, EventArgs e)
 		{
-			_DirtyCheck();
+			if (!_DirtyCheck())
+				return;
 			_Grid.New();
 			_FileName = "";
 		}
@@ -2100,7 +2105,8 @@ namespace BelveZa.CombatGrid.Windows.Forms
 		/// </summary>
 		private void _OnMIFileOpenClick(object sender, EventArgs e)
 		{
-			_DirtyCheck();
+			if (!_DirtyCheck())
+				return;
 			_OpenDialog.DefaultExt = "cgd";
 			_OpenDialog.Filter = "Combat Grid files|*.cgd";
 			_OpenDialog.Title = "Open Combat Grid";
@@ -2125,11 +2131,12 @@ namespace BelveZa.CombatGrid.Windows.Forms
 
 		/// <summary>
 		/// Loads a picture as the grid background. Image.FromFile signals a bad image format with
-		/// OutOfMemoryException, which this IOException handler does not catch.
+		/// OutOfMemoryException, which gets the same message as an IOException.
 		/// </summary>
 		private void _OnMIOpenImageClick(object sender, EventArgs e)
 		{
-			_DirtyCheck();
+			if (!_DirtyCheck())
+				return;
 			_OpenDialog.DefaultExt = "bmp";
 			_OpenDialog.Filter = "All files|*.*|Bitmap files|*.bmp|JPEG files|*.jpg|GIF files|*.gif";
 			_OpenDialog.Title = "Open Background Image";
@@ -2143,7 +2150,7 @@ namespace BelveZa.CombatGrid.Windows.Forms
 					_Grid.Load(Image.FromFile(_OpenDialog.FileName));
 					Cursor = Cursors.Default;
 				}
-				catch(IOException ioe)
+				catch(Exception ioe) when (ioe is IOException || ioe is OutOfMemoryException)
 				{
 					MessageBoxes.Error(this, "Error opening file", string.Format(CultureInfo.CurrentCulture,
 						"Could not open the file.\nReason:\n{0}", ioe.Message));
@@ -2161,7 +2168,7 @@ namespace BelveZa.CombatGrid.Windows.Forms
 
 		private void _OnMIFileExitClick(object sender, EventArgs e)
 		{
-			_DirtyCheck();
+			// The save prompt comes from OnClosing.
 			Application.Exit();
 		}
 
@@ -2252,9 +2259,10 @@ namespace BelveZa.CombatGrid.Windows.Forms
 
 		private void _OnMIInsertCustomClick(object sender, EventArgs e)
 		{
-			// The custom size comes from the chooser and goes straight to the grid; a cancelled
-			// chooser still reaches AddMonster with whatever size it returns.
-			_Grid.AddMonster(MonsterSize.Custom, CustomSizeChooser.ShowPopup(this, System.Drawing.Size.Empty));
+			// A cancelled chooser returns the empty size passed in, and then nothing is added.
+			Size size = CustomSizeChooser.ShowPopup(this, System.Drawing.Size.Empty);
+			if (!size.IsEmpty)
+				_Grid.AddMonster(MonsterSize.Custom, size);
 		}
 
 		private void _OnMIInsertSpellCircleClick(object sender, EventArgs e)
@@ -2684,7 +2692,8 @@ namespace BelveZa.CombatGrid.Windows.Forms
 
 		private void _OnTSFileNewClick(object sender, EventArgs e)
 		{
-			_DirtyCheck();
+			if (!_DirtyCheck())
+				return;
 			_Grid.New();
 			_FileName = "";
 		}
@@ -2695,7 +2704,8 @@ namespace BelveZa.CombatGrid.Windows.Forms
 		/// </summary>
 		private void _OnTSFileOpenClick(object sender, EventArgs e)
 		{
-			_DirtyCheck();
+			if (!_DirtyCheck())
+				return;
 			if (_OpenDialog.ShowDialog(this) == DialogResult.OK)
 			{
 				_FileName = _OpenDialog.FileName;
@@ -2782,19 +2792,12 @@ namespace BelveZa.CombatGrid.Windows.Forms
 		}
 
 		/// <summary>
-		/// Cancel in the save prompt aborts the close. Choosing Yes but then cancelling the Save
-		/// dialog still closes and loses the changes.
+		/// Cancel in the save prompt aborts the close, and so does Yes without a completed save.
 		/// </summary>
 		protected override void OnClosing(CancelEventArgs e)
 		{
-			if (_Grid.HasChanged)
-			{
-				DialogResult result = MessageBoxes.Confirm(this, "Save Confirm", "Save changes?");
-				if (result == DialogResult.Cancel)
-					e.Cancel = true;
-				else if (result == DialogResult.Yes)
-					_Save();
-			}
+			if (!_DirtyCheck())
+				e.Cancel = true;
 			base.OnClosing(e);
 		}
 	}
