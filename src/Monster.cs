@@ -2054,6 +2054,7 @@ namespace BelveZa.CombatGrid
                     monster.Classes == this.Classes &&
                     monster.Level == this.Level &&
                     monster.ExperiencePoints == this.ExperiencePoints &&
+                    monster.ChallengeRating == this.ChallengeRating &&
                     monster.Alignment == this.Alignment &&
                     monster.Deity == this.Deity &&
                     monster.Age == this.Age &&
@@ -2185,6 +2186,8 @@ namespace BelveZa.CombatGrid
             // no longer reach ValueChanged.
             this._Border = new Border(1.0f, AreaBorderStyle.Solid, Color.Black);
             this._Border.ValueChanged += new EventHandler(this._OnBorderValueChanged);
+            if (this._Image != null)
+                this._Image.Dispose();
             this._Image = null;
             this._Parts = MonsterParts.Default;
             this._Name = MonsterSize.MediumOrSmaller.ToString();
@@ -2192,6 +2195,7 @@ namespace BelveZa.CombatGrid
             this._Classes = string.Empty;
             this._Level = 1;
             this._XP = 0;
+            this._CR = 0;
             this._Alignment = MonsterAlignment.Neutral;
             this._Deity = string.Empty;
             this._Age = 0;
@@ -2310,7 +2314,7 @@ namespace BelveZa.CombatGrid
             // Name
             if (_HasPart(visibleStats, MonsterParts.Name))
             {
-                builder.Append(@"{\b ").Append(this.Name).Append("}" + '\\' + "par" + "\n");
+                builder.Append(@"{\b ").Append(RtfHelper.Escape(this.Name)).Append("}" + '\\' + "par" + "\n");
             }
 
             // Race, Classes
@@ -2320,7 +2324,7 @@ namespace BelveZa.CombatGrid
             {
                 if (showRace)
                 {
-                    builder.Append("Race: ").Append(this.Race);
+                    builder.Append("Race: ").Append(RtfHelper.Escape(this.Race));
                 }
 
                 // The separator is written only when both parts are shown, so a single part never
@@ -2332,7 +2336,7 @@ namespace BelveZa.CombatGrid
 
                 if (showClasses)
                 {
-                    builder.Append("Classes: ").Append(this.Classes);
+                    builder.Append("Classes: ").Append(RtfHelper.Escape(this.Classes));
                 }
 
                 builder.Append('\\').Append("par").Append("\n");
@@ -2349,7 +2353,7 @@ namespace BelveZa.CombatGrid
 
                 if (showDeity)
                 {
-                    builder.Append(", Diety: ").Append(this.Deity);
+                    builder.Append(", Diety: ").Append(RtfHelper.Escape(this.Deity));
                 }
 
                 builder.Append('\\').Append("par").Append("\n");
@@ -2427,19 +2431,19 @@ namespace BelveZa.CombatGrid
                 {
                     // Each newline in the stored text becomes an RTF \par, so multi-line entries
                     // keep their line breaks in the summary.
-                    builder.Append(@"{\b ").Append("Attack:").Append("} ").Append(this.Attack.Replace("\n", '\\' + "par" + '\n')).Append('\\').Append("par").Append("\n");
+                    builder.Append(@"{\b ").Append("Attack:").Append("} ").Append(RtfHelper.Escape(this.Attack).Replace("\n", '\\' + "par" + '\n')).Append('\\').Append("par").Append("\n");
                 }
 
                 if (this.FullAttack != null && this.FullAttack.Length > 0)
                 {
-                    builder.Append(@"{\b ").Append("Full Attack:").Append("} ").Append(this.FullAttack.Replace("\n", '\\' + "par" + '\n')).Append('\\').Append("par").Append("\n");
+                    builder.Append(@"{\b ").Append("Full Attack:").Append("} ").Append(RtfHelper.Escape(this.FullAttack).Replace("\n", '\\' + "par" + '\n')).Append('\\').Append("par").Append("\n");
                 }
             }
 
             // Special
             if (_HasPart(visibleStats, MonsterParts.SpecialAttacks) && this.Special != null && this.Special.Length > 0)
             {
-                builder.Append(@"{\b ").Append("Special:").Append("} ").Append(this.Special.Replace("\n", '\\' + "par" + '\n')).Append('\\').Append("par").Append("\n");
+                builder.Append(@"{\b ").Append("Special:").Append("} ").Append(RtfHelper.Escape(this.Special).Replace("\n", '\\' + "par" + '\n')).Append('\\').Append("par").Append("\n");
             }
 
             // Special Qualities
@@ -2497,7 +2501,8 @@ namespace BelveZa.CombatGrid
                     list = Monster.AddValue(this.SpecialQualities, list);
                 }
 
-                builder.Append(@"{\b ").Append("Special Qualities:").Append("} ").Append(Monster.ArrayToString(list, ", ")).Append('\\').Append("par").Append("\n");
+                if (list.Length > 0)
+                    builder.Append(@"{\b ").Append("Special Qualities:").Append("} ").Append(RtfHelper.Escape(Monster.ArrayToString(list, ", "))).Append('\\').Append("par").Append("\n");
             }
 
             // Saves
@@ -2515,19 +2520,19 @@ namespace BelveZa.CombatGrid
             // Skills
             if (_HasPart(visibleStats, MonsterParts.Skills) && this.Skills != null && this.Skills.Length > 0)
             {
-                builder.Append(@"{\b ").Append("Skills:").Append("} ").Append(this.Skills.Replace("\n", '\\' + "par" + '\n')).Append('\\').Append("par").Append("\n");
+                builder.Append(@"{\b ").Append("Skills:").Append("} ").Append(RtfHelper.Escape(this.Skills).Replace("\n", '\\' + "par" + '\n')).Append('\\').Append("par").Append("\n");
             }
 
             // Feats
             if (_HasPart(visibleStats, MonsterParts.Feats) && this.Feats != null && this.Feats.Length > 0)
             {
-                builder.Append(@"{\b ").Append("Feats:").Append("} ").Append(this.Feats.Replace("\n", '\\' + "par" + '\n')).Append('\\').Append("par").Append("\n");
+                builder.Append(@"{\b ").Append("Feats:").Append("} ").Append(RtfHelper.Escape(this.Feats).Replace("\n", '\\' + "par" + '\n')).Append('\\').Append("par").Append("\n");
             }
 
             // Spell-Like/Psionic Abilities
             if (_HasPart(visibleStats, MonsterParts.SpellLikeAbilities) && this.SpellLikeAbilities != null && this.SpellLikeAbilities.Length > 0)
             {
-                builder.Append(@"{\b ").Append("Spell-Like/Psionic Abilities:").Append("} ").Append(this.SpellLikeAbilities.Replace("\n", '\\' + "par" + '\n')).Append('\\').Append("par").Append("\n");
+                builder.Append(@"{\b ").Append("Spell-Like/Psionic Abilities:").Append("} ").Append(RtfHelper.Escape(this.SpellLikeAbilities).Replace("\n", '\\' + "par" + '\n')).Append('\\').Append("par").Append("\n");
             }
 
             // Spells
@@ -2536,13 +2541,13 @@ namespace BelveZa.CombatGrid
             // Languages
             if (_HasPart(visibleStats, MonsterParts.Languages) && this.Languages != null && this.Languages.Length > 0)
             {
-                builder.Append(@"{\b ").Append("Languages:").Append("} ").Append(this.Languages.Replace("\n", '\\' + "par" + '\n')).Append('\\').Append("par").Append("\n");
+                builder.Append(@"{\b ").Append("Languages:").Append("} ").Append(RtfHelper.Escape(this.Languages).Replace("\n", '\\' + "par" + '\n')).Append('\\').Append("par").Append("\n");
             }
 
             // Possessions
             if (_HasPart(visibleStats, MonsterParts.Possessions) && this.Possessions != null && this.Possessions.Length > 0)
             {
-                builder.Append(@"{\b ").Append("Possessions:").Append("} ").Append(this.Possessions.Replace("\n", '\\' + "par" + '\n')).Append('\\').Append("par").Append("\n");
+                builder.Append(@"{\b ").Append("Possessions:").Append("} ").Append(RtfHelper.Escape(this.Possessions).Replace("\n", '\\' + "par" + '\n')).Append('\\').Append("par").Append("\n");
             }
 
             // P-Desc
@@ -2584,7 +2589,7 @@ namespace BelveZa.CombatGrid
                     list = Monster.AddValue(string.Format(CultureInfo.CurrentCulture, "Skin: {0}", this.Skin), list);
                 }
 
-                builder.Append(@"{\b ").Append("Physical Description:").Append("} ").Append(Monster.ArrayToString(list, ", ")).Append('\\').Append("par").Append("\n");
+                builder.Append(@"{\b ").Append("Physical Description:").Append("} ").Append(RtfHelper.Escape(Monster.ArrayToString(list, ", "))).Append('\\').Append("par").Append("\n");
             }
 
             // Notes
@@ -2592,7 +2597,7 @@ namespace BelveZa.CombatGrid
             {
                 // The Notes heading gets its own paragraph, so the notes text starts on the next
                 // line.
-                builder.Append(@"{\b ").Append("Notes:").Append(@"}\par" + "\n").Append(this.Notes.Replace("\n", '\\' + "par" + '\n')).Append('\\').Append("par").Append("\n");
+                builder.Append(@"{\b ").Append("Notes:").Append(@"}\par" + "\n").Append(RtfHelper.Escape(this.Notes).Replace("\n", '\\' + "par" + '\n')).Append('\\').Append("par").Append("\n");
             }
 
             // Closes the group opened by the header.
@@ -2801,7 +2806,7 @@ namespace BelveZa.CombatGrid
                 {
                     // Saved as PNG whatever the image's original format was.
                     this.Image.Save(ms, System.Drawing.Imaging.ImageFormat.Png);
-                    XmlHelper.AppendChildTextNode(doc, thisNode, "Image", System.Convert.ToBase64String(ms.GetBuffer(), Base64FormattingOptions.InsertLineBreaks));
+                    XmlHelper.AppendChildTextNode(doc, thisNode, "Image", System.Convert.ToBase64String(ms.ToArray(), Base64FormattingOptions.InsertLineBreaks));
                 }
             }
             else
@@ -2951,9 +2956,7 @@ namespace BelveZa.CombatGrid
                     int g = ParseHelper.TryParseStringToInt32(XmlHelper.GetAttribute(borderNode, "G"), provider);
                     int b = ParseHelper.TryParseStringToInt32(XmlHelper.GetAttribute(borderNode, "B"), provider);
                     int a = ParseHelper.TryParseStringToInt32(XmlHelper.GetAttribute(borderNode, "A"), provider);
-                    // The width is parsed as an integer, although Border was created with a float
-                    // width.
-                    this.Border.Width = ParseHelper.TryParseStringToInt32(XmlHelper.GetAttribute(borderNode, "Width"), provider);
+                    this.Border.Width = ParseHelper.TryParseStringToFloat(XmlHelper.GetAttribute(borderNode, "Width"), provider);
                     this.Border.Style = (AreaBorderStyle)AreaBorderStyle.Parse(typeof(AreaBorderStyle), XmlHelper.GetAttribute(borderNode, "Style"));
                     // The alpha is taken from the file, unlike the monster's main color.
                     this.Border.Color = Color.FromArgb(a, r, g, b);
@@ -2967,7 +2970,10 @@ namespace BelveZa.CombatGrid
                     // Leaves Image as Reset left it when the element holds no bytes.
                     if (ms.Length > 0)
                     {
-                        this.Image = Image.FromStream(ms);
+                        // The image is copied, because an image read from a stream needs that
+                        // stream for as long as it lives.
+                        using (Image image = Image.FromStream(ms))
+                            this.Image = new Bitmap(image);
                     }
                 }
                 

@@ -124,10 +124,10 @@ namespace BelveZa.CombatGrid {
 		protected abstract void RotateCounterclockwise();
 		public string ToRtf() {
 			// \fs16 is in half points, so the text is 8-point Verdana. The name is bold in its own
-			// paragraph, with the notes below it.
+			// paragraph, with the notes below it, one paragraph for each of their lines.
 			StringBuilder sb = new StringBuilder("{\\rtf1\\ansi{\\fonttbl{\\f0\\fswiss Verdana;}}\n\\f0\\fs16\\pard ");
-			sb.Append("{\\b ").Append(this.SpellName).Append("}\\par\n");
-			sb.Append(this.SpellNotes).Append("\\par\n");
+			sb.Append("{\\b ").Append(RtfHelper.Escape(this.SpellName)).Append("}\\par\n");
+			sb.Append(RtfHelper.Escape(this.SpellNotes).Replace("\n", "\\par\n")).Append("\\par\n");
 			sb.Append("}");
 			return sb.ToString();
 		}
@@ -184,7 +184,7 @@ namespace BelveZa.CombatGrid {
 				g = ParseHelper.TryParseStringToInt32(XmlHelper.GetAttribute(border, "G"), provider);
 				b = ParseHelper.TryParseStringToInt32(XmlHelper.GetAttribute(border, "B"), provider);
 				a = ParseHelper.TryParseStringToInt32(XmlHelper.GetAttribute(border, "A"), provider);
-				this.Border.Width = ParseHelper.TryParseStringToInt32(XmlHelper.GetAttribute(border, "Width"), provider);
+				this.Border.Width = ParseHelper.TryParseStringToFloat(XmlHelper.GetAttribute(border, "Width"), provider);
 				// Style is stored as the enum name. Enum.Parse throws if the text is neither a
 				// member name nor a number.
 				this.Border.Style = (BelveZa.CombatGrid.Drawing.AreaBorderStyle)System.Enum.Parse(typeof(BelveZa.CombatGrid.Drawing.AreaBorderStyle), XmlHelper.GetAttribute(border, "Style"));

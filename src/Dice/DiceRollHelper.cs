@@ -150,9 +150,9 @@ namespace BelveZa.CombatGrid.Dice
             bool thirdAttack = false;
             bool fourthAttack = false;
 
-            // Only the array size uses the adjusted first count; a non-positive attacksAtFirst
-            // leaves the first slot null because the loop below uses the raw value.
-            int attacks = (attacksAtFirst <= 0) ? 1 : attacksAtFirst;
+            // A first-attack count of zero or less still rolls one attack.
+            if (attacksAtFirst <= 0) attacksAtFirst = 1;
+            int attacks = attacksAtFirst;
             // Iterative attacks start above BAB 5, 10 and 15, each at a further -5; BAB 16 with
             // modifier 2 rolls at +18, +13, +8 and +3.
             if (baseAttackBonus > 5)

@@ -72,6 +72,15 @@ namespace BelveZa.CombatGrid.Tests
 		}
 
 		[Fact]
+		public void MonsterAttacksRollOneFirstAttackWhenTheCountIsZero()
+		{
+			// BAB 16 adds one attack at each of the three iterative steps.
+			AttackRoll[] rolls = DiceRollHelper.RollMonsterAttacks(16, 2, 10, 20, 0);
+			Assert.Equal(4, rolls.Length);
+			Assert.All(rolls, r => Assert.InRange(r.DiceRollResult, 1, 20));
+		}
+
+		[Fact]
 		public void MassAttackRollerCountsEachResultByTheAttackRules()
 		{
 			using (MassAttackRoller form = new MassAttackRoller())

@@ -109,10 +109,10 @@ namespace BelveZa.CombatGrid.Tests
 				Assert.Equal(new[] { "Goblin", "Hit Points: 5 of 7 total" }, TooltipLines(square.Tooltip));
 
 				CircleSpellArea area = new CircleSpellArea();
-				area.SpellName = "Fireball";
+				area.SpellName = "Fireball {6d6} C:\\temp";
 				grid.AddSpellArea(area, new Point(100, 100));
-				area.SpellNotes = "6d6 fire";
-				Assert.Equal(new[] { "Fireball", "6d6 fire" }, TooltipLines(grid.Controls.OfType<CircleSpell>().Single().Tooltip));
+				area.SpellNotes = "6d6 fire\nReflex {half}";
+				Assert.Equal(new[] { "Fireball {6d6} C:\\temp", "6d6 fire", "Reflex {half}" }, TooltipLines(grid.Controls.OfType<CircleSpell>().Single().Tooltip));
 			}
 		}
 

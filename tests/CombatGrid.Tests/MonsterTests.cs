@@ -54,6 +54,7 @@ namespace BelveZa.CombatGrid.Tests
 		public void MonsterSavedToAMonFileLoadsBackEqual()
 		{
 			Monster monster = CreateGoblin();
+			monster.Border.Width = 1.5f;
 			string file = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".mon");
 			try
 			{

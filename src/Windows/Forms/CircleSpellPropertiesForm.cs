@@ -21,14 +21,16 @@ namespace BelveZa.CombatGrid.Windows.Forms
 		/// </summary>
 		public static bool ShowPopup( IWin32Window owner, CircleSpellArea spell )
 		{
-			CircleSpellPropertiesForm dialog = new CircleSpellPropertiesForm();
-			dialog.LoadValues( spell );
-			if ( dialog.ShowDialog( owner ) == DialogResult.OK )
+			using ( CircleSpellPropertiesForm dialog = new CircleSpellPropertiesForm() )
 			{
-				dialog.SaveValues( spell );
-				return true;
+				dialog.LoadValues( spell );
+				if ( dialog.ShowDialog( owner ) == DialogResult.OK )
+				{
+					dialog.SaveValues( spell );
+					return true;
+				}
+				return false;
 			}
-			return false;
 		}
 		#endregion
 	

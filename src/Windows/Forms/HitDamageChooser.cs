@@ -27,22 +27,24 @@ namespace BelveZa.CombatGrid.Windows.Forms
 		/// <param name="owner">The window that owns the popup.</param>
 		public static int ShowPopup(IWin32Window owner)
 		{
-			HitDamageChooser chooseControl = new HitDamageChooser();
-			chooseControl.Reset();
-
-			// Cancel and OK with zero both return 0, so a caller cannot tell them apart.
-			if (chooseControl.ShowDialog(owner) == DialogResult.OK)
+			using (HitDamageChooser chooseControl = new HitDamageChooser())
 			{
-				if (!chooseControl._Heal.Checked)
-				{
-					return chooseControl.SelectedValue;
-				}
-				// Healing is returned as a negative amount. For example, 12 with Heal checked
-				// gives -12.
-				return chooseControl.SelectedValue * -1;
-			}
+				chooseControl.Reset();
 
-			return 0;
+				// Cancel and OK with zero both return 0, so a caller cannot tell them apart.
+				if (chooseControl.ShowDialog(owner) == DialogResult.OK)
+				{
+					if (!chooseControl._Heal.Checked)
+					{
+						return chooseControl.SelectedValue;
+					}
+					// Healing is returned as a negative amount. For example, 12 with Heal checked
+					// gives -12.
+					return chooseControl.SelectedValue * -1;
+				}
+
+				return 0;
+			}
 		}
 
 		/// <summary>

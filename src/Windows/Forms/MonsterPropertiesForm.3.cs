@@ -139,11 +139,10 @@ namespace BelveZa.CombatGrid.Windows.Forms
 		{
 			if (_OpenDialog.ShowDialog(this) == DialogResult.OK)
 			{
-				_Monster.FileName = _OpenDialog.FileName;
-
 				try
 				{
-					this._Monster.Load(this._Monster.FileName);
+					this._Monster.Load(_OpenDialog.FileName);
+					_Monster.FileName = _OpenDialog.FileName;
 					this.LoadValues(this._Monster);
 				}
 				catch (IOException ex)
@@ -165,7 +164,9 @@ namespace BelveZa.CombatGrid.Windows.Forms
 
 		private void _OnMIFileSaveAsClick(object sender, System.EventArgs e)
 		{
-			this._Monster.FileName = "";
+			if (_SaveDialog.ShowDialog(this) != DialogResult.OK) return;
+
+			this._Monster.FileName = _SaveDialog.FileName;
 			this._Save();
 		}
 

@@ -323,15 +323,16 @@ namespace BelveZa.CombatGrid.Windows.Forms {
         /// and never from the constructor defaults.
         /// </summary>
         public static Boolean ShowPopup(IWin32Window owner, Monster monster) {
-            MonsterPropertiesForm form = new MonsterPropertiesForm();
-            form.LoadValues(monster);
-            // Only DialogResult.OK counts as confirmation. Closing the window or pressing Cancel
-            // gives another result and skips SaveValues completely.
-            if (form.ShowDialog(owner) == DialogResult.OK) {
-                form.SaveValues(monster);
-                return true;
+            using (MonsterPropertiesForm form = new MonsterPropertiesForm()) {
+                form.LoadValues(monster);
+                // Only DialogResult.OK counts as confirmation. Closing the window or pressing Cancel
+                // gives another result and skips SaveValues completely.
+                if (form.ShowDialog(owner) == DialogResult.OK) {
+                    form.SaveValues(monster);
+                    return true;
+                }
+                return false;
             }
-            return false;
         }
 
         /// <summary>
