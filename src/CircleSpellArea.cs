@@ -67,8 +67,6 @@ namespace BelveZa.CombatGrid
 			GraphicsPath path = new GraphicsPath();
 			path.AddEllipse(0, 0, gridSquarePixelSize.Width * RadiusInGridSquares * 2,
 				gridSquarePixelSize.Height * RadiusInGridSquares * 2);
-			if (Path != null)
-				Path.Dispose();
 			SetPath(path);
 		}
 

@@ -2,6 +2,7 @@ using System;
 using System.Drawing;
 using System.Drawing.Drawing2D;
 using System.Globalization;
+using System.Runtime.Serialization;
 
 namespace BelveZa.CombatGrid.Drawing
 {
@@ -14,11 +15,13 @@ namespace BelveZa.CombatGrid.Drawing
     {
         private Color _Fill;
         /// <summary>
-        /// A GraphicsPath cannot be serialized, so after deserialization this field is null and
-        /// Bounds, Draw and AddValue would fail until a new path is set.
+        /// A GraphicsPath cannot be serialized, so its points and point types are serialized in
+        /// _PathPoints and _PathTypes instead, and the path is built again from them.
         /// </summary>
         [NonSerialized]
         private GraphicsPath _Path = new GraphicsPath(FillMode.Winding);
+        private PointF[] _PathPoints;
+        private byte[] _PathTypes;
 
         public EraserDrawElement(Color fill)
         {
@@ -100,6 +103,23 @@ namespace BelveZa.CombatGrid.Drawing
         {
             // Closes every open figure so the point sequences fill as polygons.
             _Path.CloseAllFigures();
+        }
+
+        [OnSerializing]
+        private void _OnSerializing(StreamingContext context)
+        {
+            // PathPoints fails on a path with no points, which is kept as no arrays.
+            if (_Path.PointCount > 0)
+            {
+                _PathPoints = _Path.PathPoints;
+                _PathTypes = _Path.PathTypes;
+            }
+        }
+
+        [OnDeserialized]
+        private void _OnDeserialized(StreamingContext context)
+        {
+            _Path = (_PathPoints == null) ? new GraphicsPath(FillMode.Winding) : new GraphicsPath(_PathPoints, _PathTypes, FillMode.Winding);
         }
 
         public void Dispose()

@@ -38,9 +38,11 @@ namespace BelveZa.CombatGrid.Drawing {
 	
 				if (str.Length > 0) 
 				{
-					// Splitting stops at four pieces, so any further commas stay inside the fourth
-					// piece and reach the float parser.
-					string[] items = str.Split(new char[] {','}, 4);
+					// The pieces are split at the culture's list separator, which ConvertTo writes,
+					// so a decimal comma stays inside its number. Splitting stops at four pieces,
+					// so any further separators stay inside the fourth piece and reach the float
+					// parser.
+					string[] items = str.Split(new char[] {(culture ?? CultureInfo.CurrentCulture).TextInfo.ListSeparator[0]}, 4);
 					TypeConverter converter = TypeDescriptor.GetConverter(typeof(float));
 
 					// Any other count of pieces falls through to the FormatException below.
@@ -86,11 +88,12 @@ namespace BelveZa.CombatGrid.Drawing {
 				
 				LineF lineF = (LineF)value;
 				TypeConverter converter = TypeDescriptor.GetConverter(typeof(float));
-				return string.Format(culture, "{0}, {1}, {2}, {3}", 
+				return string.Format(culture, "{0}{4} {1}{4} {2}{4} {3}", 
 					converter.ConvertToString(context, culture, lineF.X1), 
 					converter.ConvertToString(context, culture, lineF.Y1), 
 					converter.ConvertToString(context, culture, lineF.X2),
-					converter.ConvertToString(context, culture, lineF.Y2));
+					converter.ConvertToString(context, culture, lineF.Y2),
+					(culture ?? CultureInfo.CurrentCulture).TextInfo.ListSeparator[0]);
 			}
 			
 			if (destinationType == typeof(InstanceDescriptor))

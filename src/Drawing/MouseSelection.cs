@@ -101,7 +101,8 @@ namespace BelveZa.CombatGrid.Drawing
 				{
 					// The region's scan rectangles become one winding-mode path, so overlapping
 					// scans fill once and the border follows the outer edge of the whole region.
-					path.AddRectangles(_Area.GetRegionScans(new Matrix()));
+					using (Matrix matrix = new Matrix())
+						path.AddRectangles(_Area.GetRegionScans(matrix));
 					path.CloseFigure();
 
 					// An empty overlay color skips the fill, leaving only the border.

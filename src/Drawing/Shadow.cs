@@ -801,7 +801,7 @@ namespace BelveZa.CombatGrid.Drawing
 						float focus = 1.0F - this.Offset * 2 / shadowOffset.Width;
 						// Width / 2F forces float division. Without it, integer division would
 						// drop the half pixel on odd sizes.
-						brush.CenterPoint = new PointF(shadowOffset.Width / 2F, shadowOffset.Height / 2F);
+						brush.CenterPoint = new PointF(shadowOffset.X + shadowOffset.Width / 2F, shadowOffset.Y + shadowOffset.Height / 2F);
 						brush.CenterColor = this.Color;
 						brush.FocusScales = new PointF(focus, focus);
 						// A single surround colour is applied to every boundary point, so the edge
@@ -838,7 +838,7 @@ namespace BelveZa.CombatGrid.Drawing
 						// Same focus rule as the Rectangle overload, applied to a float width. For
 						// example, Offset 2.5 on a 50-wide rectangle gives 1 - 5/50 = 0.9.
 						float focus = 1.0F - this.Offset * 2 / shadowOffset.Width;
-						brush.CenterPoint = new PointF(shadowOffset.Width / 2, shadowOffset.Height / 2);
+						brush.CenterPoint = new PointF(shadowOffset.X + shadowOffset.Width / 2, shadowOffset.Y + shadowOffset.Height / 2);
 						brush.CenterColor = this.Color;
 						brush.FocusScales = new PointF(focus, focus);
 						brush.SurroundColors = new System.Drawing.Color[] { System.Drawing.Color.Transparent };
@@ -1038,7 +1038,7 @@ namespace BelveZa.CombatGrid.Drawing
 							// The focus is recomputed for each rectangle because it depends on
 							// that rectangle's own width.
 							float focus = 1.0F - this.Offset * 2 / shadowOffset.Width;
-							brush.CenterPoint = new PointF(shadowOffset.Width / 2F, shadowOffset.Height / 2F);
+							brush.CenterPoint = new PointF(shadowOffset.X + shadowOffset.Width / 2F, shadowOffset.Y + shadowOffset.Height / 2F);
 							brush.CenterColor = this.Color;
 							brush.FocusScales = new PointF(focus, focus);
 							brush.SurroundColors = new System.Drawing.Color[] { System.Drawing.Color.Transparent };
@@ -1082,7 +1082,7 @@ namespace BelveZa.CombatGrid.Drawing
 						using (System.Drawing.Drawing2D.PathGradientBrush brush = new System.Drawing.Drawing2D.PathGradientBrush(g))
 						{
 							float focus = 1.0F - this.Offset * 2 / shadowOffset.Width;
-							brush.CenterPoint = new PointF(shadowOffset.Width / 2, shadowOffset.Height / 2);
+							brush.CenterPoint = new PointF(shadowOffset.X + shadowOffset.Width / 2, shadowOffset.Y + shadowOffset.Height / 2);
 							brush.CenterColor = this.Color;
 							brush.FocusScales = new PointF(focus, focus);
 							brush.SurroundColors = new System.Drawing.Color[] { System.Drawing.Color.Transparent };
@@ -1186,7 +1186,7 @@ namespace BelveZa.CombatGrid.Drawing
 					using (System.Drawing.Drawing2D.PathGradientBrush brush = new System.Drawing.Drawing2D.PathGradientBrush(g))
 					{
 						float focus = 1.0F - this.Offset * 2 / shadowOffset.Width;
-						brush.CenterPoint = new PointF(shadowOffset.Width / 2F, shadowOffset.Height / 2F);
+						brush.CenterPoint = new PointF(shadowOffset.X + shadowOffset.Width / 2F, shadowOffset.Y + shadowOffset.Height / 2F);
 						brush.CenterColor = this.Color;
 						brush.FocusScales = new PointF(focus, focus);
 						brush.SurroundColors = new System.Drawing.Color[] { System.Drawing.Color.Transparent };
@@ -1219,7 +1219,7 @@ namespace BelveZa.CombatGrid.Drawing
 					using (System.Drawing.Drawing2D.PathGradientBrush brush = new System.Drawing.Drawing2D.PathGradientBrush(g))
 					{
 						float focus = 1.0F - this.Offset * 2 / shadowOffset.Width;
-						brush.CenterPoint = new PointF(shadowOffset.Width / 2, shadowOffset.Height / 2);
+						brush.CenterPoint = new PointF(shadowOffset.X + shadowOffset.Width / 2, shadowOffset.Y + shadowOffset.Height / 2);
 						brush.CenterColor = this.Color;
 						brush.FocusScales = new PointF(focus, focus);
 						brush.SurroundColors = new System.Drawing.Color[] { System.Drawing.Color.Transparent };
@@ -1261,11 +1261,11 @@ namespace BelveZa.CombatGrid.Drawing
 					dp.Color = this.Color;
 					for (int i = 0; i < bounds.Length; i++)
 					{
-						// This writes the adjusted bounds back into the caller's array, so the
-						// caller's rectangles are changed after the call.
-						bounds[i] = BelveZa.CombatGrid.Drawing.Border.AdjustBounds(bounds[i], (int)pen.Width, position, BelveZa.CombatGrid.Drawing.RectangleSides.All);
-						BelveZa.CombatGrid.Drawing.Shadow.OffsetForDraw(ref bounds[i], out shadowOffset, (int)this.Offset + 1, this.Light);
-						BelveZa.CombatGrid.Drawing.Shadow.OffsetForDraw(ref bounds[i], out borderOffset, (int)this.Offset, this.Light);
+						// The adjusted bounds go to a local copy, so the caller's rectangles stay
+						// as they were.
+						System.Drawing.Rectangle adjusted = BelveZa.CombatGrid.Drawing.Border.AdjustBounds(bounds[i], (int)pen.Width, position, BelveZa.CombatGrid.Drawing.RectangleSides.All);
+						BelveZa.CombatGrid.Drawing.Shadow.OffsetForDraw(ref adjusted, out shadowOffset, (int)this.Offset + 1, this.Light);
+						BelveZa.CombatGrid.Drawing.Shadow.OffsetForDraw(ref adjusted, out borderOffset, (int)this.Offset, this.Light);
 						graphics.DrawEllipse(lp, shadowOffset);
 						graphics.DrawEllipse(dp, borderOffset);
 					}
@@ -1304,11 +1304,11 @@ namespace BelveZa.CombatGrid.Drawing
 					dp.Color = this.Color;
 					for (int i = 0; i < bounds.Length; i++)
 					{
-						// The adjusted bounds are stored back into the caller's array, so the
-						// elements are changed after the call.
-						bounds[i] = BelveZa.CombatGrid.Drawing.Border.AdjustBounds(bounds[i], pen.Width, position, BelveZa.CombatGrid.Drawing.RectangleSides.All);
-						BelveZa.CombatGrid.Drawing.Shadow.OffsetForDraw(ref bounds[i], out shadowOffset, this.Offset + 1, this.Light);
-						BelveZa.CombatGrid.Drawing.Shadow.OffsetForDraw(ref bounds[i], out borderOffset, this.Offset, this.Light);
+						// The adjusted bounds go to a local copy, so the caller's rectangles stay
+						// as they were.
+						System.Drawing.RectangleF adjusted = BelveZa.CombatGrid.Drawing.Border.AdjustBounds(bounds[i], pen.Width, position, BelveZa.CombatGrid.Drawing.RectangleSides.All);
+						BelveZa.CombatGrid.Drawing.Shadow.OffsetForDraw(ref adjusted, out shadowOffset, this.Offset + 1, this.Light);
+						BelveZa.CombatGrid.Drawing.Shadow.OffsetForDraw(ref adjusted, out borderOffset, this.Offset, this.Light);
 						graphics.DrawEllipse(lp, shadowOffset);
 						graphics.DrawEllipse(dp, borderOffset);
 					}
@@ -1351,7 +1351,7 @@ namespace BelveZa.CombatGrid.Drawing
 						using (System.Drawing.Drawing2D.PathGradientBrush brush = new System.Drawing.Drawing2D.PathGradientBrush(g))
 						{
 							float focus = 1.0F - this.Offset * 2 / shadowOffset.Width;
-							brush.CenterPoint = new PointF(shadowOffset.Width / 2F, shadowOffset.Height / 2F);
+							brush.CenterPoint = new PointF(shadowOffset.X + shadowOffset.Width / 2F, shadowOffset.Y + shadowOffset.Height / 2F);
 							brush.CenterColor = this.Color;
 							brush.FocusScales = new PointF(focus, focus);
 							brush.SurroundColors = new System.Drawing.Color[] { System.Drawing.Color.Transparent };
@@ -1394,7 +1394,7 @@ namespace BelveZa.CombatGrid.Drawing
 						using (System.Drawing.Drawing2D.PathGradientBrush brush = new System.Drawing.Drawing2D.PathGradientBrush(g))
 						{
 							float focus = 1.0F - this.Offset * 2 / shadowOffset.Width;
-							brush.CenterPoint = new PointF(shadowOffset.Width / 2, shadowOffset.Height / 2);
+							brush.CenterPoint = new PointF(shadowOffset.X + shadowOffset.Width / 2, shadowOffset.Y + shadowOffset.Height / 2);
 							brush.CenterColor = this.Color;
 							brush.FocusScales = new PointF(focus, focus);
 							brush.SurroundColors = new System.Drawing.Color[] { System.Drawing.Color.Transparent };
@@ -1451,26 +1451,24 @@ namespace BelveZa.CombatGrid.Drawing
 			{
 				throw new ArgumentNullException(nameof(graphics));
 			}
-			// A null path is passed straight to OffsetForDraw with no check of its own here.
-			using (System.Drawing.Drawing2D.GraphicsPath shadowOffset = BelveZa.CombatGrid.Drawing.Shadow.OffsetForDraw(path, this.Offset, this.Light))
+			// Like the other fill methods, nothing is filled unless HasValues; a path with no
+			// points, which no gradient brush can be made from, is skipped as well.
+			if (this.HasValues && path.PointCount > 0)
 			{
-				using (System.Drawing.Drawing2D.PathGradientBrush brush = new System.Drawing.Drawing2D.PathGradientBrush(shadowOffset))
+				using (System.Drawing.Drawing2D.GraphicsPath shadowOffset = BelveZa.CombatGrid.Drawing.Shadow.OffsetForDraw(path, this.Offset, this.Light))
 				{
-					// The focus and centre come from the bounds of the offset path. For a path 80
-					// wide with Offset 4, focus is 1 - 8/80 = 0.9.
-					RectangleF rect = shadowOffset.GetBounds();
-					// Unlike the other fill methods, this one does not check HasValues or path for
-					// null, so it fills even when the colour is empty, transparent or the offset
-					// is zero.
-					float focus = 1.0F - this.Offset * 2 / rect.Width;
-					// The centre is half the path bounds' width and height measured from the
-					// origin, not from rect.X/Y, so it only lands in the middle when the bounds
-					// start at 0,0.
-					brush.CenterPoint = new PointF(rect.Width / 2, rect.Height / 2);
-					brush.CenterColor = this.Color;
-					brush.FocusScales = new PointF(focus, focus);
-					brush.SurroundColors = new System.Drawing.Color[] { System.Drawing.Color.Transparent };
-					graphics.FillPath(brush, shadowOffset);
+					using (System.Drawing.Drawing2D.PathGradientBrush brush = new System.Drawing.Drawing2D.PathGradientBrush(shadowOffset))
+					{
+						// The focus and centre come from the bounds of the offset path. For a path 80
+						// wide with Offset 4, focus is 1 - 8/80 = 0.9.
+						RectangleF rect = shadowOffset.GetBounds();
+						float focus = 1.0F - this.Offset * 2 / rect.Width;
+						brush.CenterPoint = new PointF(rect.X + rect.Width / 2, rect.Y + rect.Height / 2);
+						brush.CenterColor = this.Color;
+						brush.FocusScales = new PointF(focus, focus);
+						brush.SurroundColors = new System.Drawing.Color[] { System.Drawing.Color.Transparent };
+						graphics.FillPath(brush, shadowOffset);
+					}
 				}
 			}
 		}

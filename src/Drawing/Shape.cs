@@ -267,8 +267,9 @@ namespace BelveZa.CombatGrid.Drawing
 		/// <param name="path">The new <see cref="GraphicsPath"/> to use.</param>
 		protected void SetPath( GraphicsPath path )
 		{
-			// The previous path is replaced without being disposed. Ownership of the new path
-			// passes to this shape.
+			// The previous path is disposed. Ownership of the new path passes to this shape.
+			if ( _Path != null )
+				_Path.Dispose();
 			_Path = path;
 		}
 

@@ -1,4 +1,9 @@
+using System.ComponentModel;
 using System.Drawing;
+using System.Drawing.Drawing2D;
+using System.Globalization;
+using System.IO;
+using System.Runtime.Serialization.Formatters.Binary;
 using System.Windows.Forms;
 using BelveZa.CombatGrid.Drawing;
 using BelveZa.CombatGrid.Windows.Forms;
@@ -122,6 +127,70 @@ namespace BelveZa.CombatGrid.Tests
 				surface.Stroke(new Point(40, 40), new Point(41, 41));
 				Assert.Equal(Color.White.ToArgb(), surface.PixelAt(60, 60).ToArgb());
 				Assert.Equal(Color.Green.ToArgb(), surface.PixelAt(20, 20).ToArgb());
+			}
+		}
+
+		[Fact]
+		public void ErasedAreaSurvivesSerialization()
+		{
+			EraserDrawElement eraser = new EraserDrawElement(Color.White);
+			eraser.AddValue(new Rectangle(10, 10, 20, 20), Point.Empty);
+			eraser.Finish();
+			BinaryFormatter formatter = new BinaryFormatter();
+			using (MemoryStream stream = new MemoryStream())
+			{
+				formatter.Serialize(stream, eraser);
+				stream.Position = 0;
+				eraser = (EraserDrawElement)formatter.Deserialize(stream);
+			}
+			Assert.Equal(new RectangleF(10, 10, 20, 20), eraser.Bounds);
+			using (Bitmap bmp = new Bitmap(40, 40))
+			using (Graphics g = Graphics.FromImage(bmp))
+			{
+				g.Clear(Color.Black);
+				eraser.Draw(g);
+				Assert.Equal(Color.White.ToArgb(), bmp.GetPixel(20, 20).ToArgb());
+				Assert.Equal(Color.Black.ToArgb(), bmp.GetPixel(35, 35).ToArgb());
+			}
+		}
+
+		[Fact]
+		public void LineFTextRoundTripsUnderADecimalCommaCulture()
+		{
+			CultureInfo german = CultureInfo.GetCultureInfo("de-DE");
+			TypeConverter converter = TypeDescriptor.GetConverter(typeof(LineF));
+			LineF line = new LineF(1.5f, 2.25f, 3f, 4.75f);
+			Assert.Equal(line, converter.ConvertFromString(null, german, converter.ConvertToString(null, german, line)));
+			Assert.Equal("1.5, 2.25, 3, 4.75", converter.ConvertToString(null, CultureInfo.InvariantCulture, line));
+		}
+
+		[Fact]
+		public void ShadowFillsAroundTheShapesCentreAndLeavesTheCallersShapes()
+		{
+			Shadow shadow = new Shadow(Color.Black, LightPosition.TopLeft, 4);
+			using (Bitmap bmp = new Bitmap(120, 120))
+			using (Graphics g = Graphics.FromImage(bmp))
+			using (GraphicsPath path = new GraphicsPath())
+			using (Pen pen = new Pen(Color.Red, 2))
+			{
+				shadow.FillRectangle(g, new Rectangle(60, 60, 40, 40));
+				Assert.InRange(bmp.GetPixel(84, 84).A, 200, 255);
+
+				g.Clear(Color.Transparent);
+				path.AddRectangle(new Rectangle(60, 60, 40, 40));
+				shadow.FillPath(g, path);
+				Assert.InRange(bmp.GetPixel(84, 84).A, 200, 255);
+
+				// A shadow with no offset draws nothing, and a path with no points is skipped.
+				g.Clear(Color.Transparent);
+				new Shadow(Color.Black, LightPosition.TopLeft, 0).FillPath(g, path);
+				Assert.Equal(0, bmp.GetPixel(84, 84).A);
+				using (GraphicsPath empty = new GraphicsPath())
+					shadow.FillPath(g, empty);
+
+				Rectangle[] bounds = { new Rectangle(10, 10, 30, 30) };
+				shadow.DrawEllipses(g, bounds, BorderPosition.Inside, pen);
+				Assert.Equal(new Rectangle(10, 10, 30, 30), bounds[0]);
 			}
 		}
 

@@ -219,7 +219,7 @@ namespace BelveZa.CombatGrid.Windows.Forms
           {
             UnlockChildControls();
           }
-          else if (!_ControlsLockedFlag)
+          else if (value != DrawElementType.None && !_ControlsLockedFlag)
           {
             LockChildControls();
           }
@@ -798,6 +798,8 @@ namespace BelveZa.CombatGrid.Windows.Forms
                   new Shadow(), MousePressedLocation, shiftPressed);
                 break;
             }
+            if (fillBrush != null)
+              fillBrush.Dispose();
             if (CurrentElement != null)
             {
               // The element is added on press, so it is visible and undoable while still being
