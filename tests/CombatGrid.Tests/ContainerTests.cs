@@ -1,5 +1,6 @@
 using System;
 using System.Drawing;
+using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
@@ -62,16 +63,79 @@ namespace BelveZa.CombatGrid.Tests
 			}
 		}
 
+		[Fact]
+		public void AFailedOpenLeavesAnUntitledMapThatSaveDoesNotWriteOverTheFile()
+		{
+			string file = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".cgd");
+			File.WriteAllText(file, "kept");
+			try
+			{
+				using (CombatGridContainer container = new CombatGridContainer())
+				{
+					container.Show();
+					// Open Image leaves its own filter in the shared dialog; each Open puts the map filter back.
+					AnswerFileDialog(null, "Cancel");
+					Click(container, "_MIFileOpenImage");
+					foreach (string open in new[] { "_TSFileOpen", "_MIFileOpen" })
+					{
+						string filter = null;
+						// The file is held open without sharing, so loading it fails with an IOException.
+						using (new FileStream(file, FileMode.Open, FileAccess.Read, FileShare.None))
+						{
+							AnswerFileDialog(file, "Open", dialog => filter = dialog.Controls.OfType<ComboBox>().First().Text);
+							Answer(f => f.GetType().Name == "MessageBoxForm", f => f.Close());
+							Click(container, open);
+						}
+						Assert.Equal("Combat Grid files", filter);
+
+						bool asked = false;
+						AnswerFileDialog(null, "Cancel", dialog => asked = true);
+						Click(container, "_MIFileSave");
+						Assert.True(asked, open);
+						Assert.Equal("kept", File.ReadAllText(file));
+					}
+				}
+			}
+			finally
+			{
+				File.Delete(file);
+			}
+		}
+
+		/// <summary>
+		/// Answers the next file dialog: runs fill, types the file name, if any, and presses the
+		/// button with the given text.
+		/// </summary>
+		private static void AnswerFileDialog(string fileName, string button, Action<Form> fill = null)
+		{
+			Answer(f => f.GetType().Name == "DialogForm", dialog =>
+			{
+				if (fill != null)
+					fill(dialog);
+				if (fileName != null)
+					dialog.Controls.OfType<ComboBox>().Where(c => c.GetType() == typeof(ComboBox)).Last().Text = fileName;
+				dialog.Controls.OfType<Button>().Single(b => b.Text == button).PerformClick();
+			});
+		}
+
 		/// <summary>
 		/// Answers the next dialog of type T once it is shown: runs fill, then presses the dialog's
 		/// accept button unless fill closed it already.
 		/// </summary>
 		private static void Answer<T>(Action<T> fill) where T : Form
 		{
+			Answer(f => f is T, f => fill((T)f));
+		}
+
+		/// <summary>
+		/// Answers the next shown dialog that match picks, in the same way.
+		/// </summary>
+		private static void Answer(Func<Form, bool> match, Action<Form> fill)
+		{
 			EventHandler idle = null;
 			idle = (sender, e) =>
 			{
-				T dialog = Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible);
+				Form dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Visible && match(f));
 				if (dialog == null)
 					return;
 				Application.Idle -= idle;

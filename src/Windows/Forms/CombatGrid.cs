@@ -315,7 +315,12 @@ public const string DefaultXmlNodeName = "CombatGrid";
 		/// </summary>
 		public void New()
 		{
+			// The removed controls are disposed, so their window handles are released.
+			Control[] removed = new Control[this.Controls.Count];
+			this.Controls.CopyTo(removed, 0);
 			this.Controls.Clear();
+			foreach(Control c in removed)
+				c.Dispose();
 			this.ClearAll();
 			this._HasChanged = false;
 			// The cleared controls can no longer be the selected one.
@@ -810,7 +815,9 @@ public const string DefaultXmlNodeName = "CombatGrid";
 				{
 					// While the button is held, every selectable control that touches the
 					// rectangle is selected and all others are deselected.
-					Rectangle r = this._MouseSelection.GetBounds(CreateGraphics());
+					Rectangle r;
+					using(Graphics g = CreateGraphics())
+						r = this._MouseSelection.GetBounds(g);
 					for(int i = 0; i < this.Controls.Count; i++)
 					{
 						ISelectControl sc = this.Controls[i] as ISelectControl;
@@ -1287,9 +1294,9 @@ public const string DefaultXmlNodeName = "CombatGrid";
 					}
 					else
 					{
-						// When a row wraps, X goes back to the current square's X, and Y moves
+						// When a row wraps, X goes back to the initial location's X, and Y moves
 						// down by the spacing plus the monster height.
-						p.X = CurrentSquare.Location.X;
+						p.X = initialLocation.X;
 						p.Y += (this.GridSquareSize.Height * (info.Spacing + info.Monster.Size.Height));
 						c = 1;
 					}
@@ -1649,7 +1656,7 @@ public XmlElement ToXml(IFormatProvider provider, XmlDocument doc, string nodeNa
 		// The PNG bytes are stored as Base64 text with line breaks, so the picture travels inside
 		// the XML file.
 		XmlHelper.AppendChildTextNode(doc, elem, "Image",
-			Convert.ToBase64String(ms.GetBuffer(), Base64FormattingOptions.InsertLineBreaks));
+			Convert.ToBase64String(ms.ToArray(), Base64FormattingOptions.InsertLineBreaks));
 	}
 	finally
 	{
@@ -1702,7 +1709,7 @@ public void LoadFromXml(IFormatProvider provider, XmlNode node)
 	int G = ParseHelper.TryParseStringToInt32(XmlHelper.GetAttribute(border, "G"), provider);
 	int B = ParseHelper.TryParseStringToInt32(XmlHelper.GetAttribute(border, "B"), provider);
 	int A = ParseHelper.TryParseStringToInt32(XmlHelper.GetAttribute(border, "A"), provider);
-	Gridlines.Width = ParseHelper.TryParseStringToInt32(
+	Gridlines.Width = ParseHelper.TryParseStringToFloat(
 		XmlHelper.GetAttribute(border, "Width"), provider);
 	// Style is written as the enum name, and Enum.Parse throws on any name that AreaBorderStyle
 	// does not define.
@@ -1714,8 +1721,11 @@ public void LoadFromXml(IFormatProvider provider, XmlNode node)
 	// A zero-length decoded picture leaves the current picture as it is.
 	using(MemoryStream ms = new MemoryStream(Convert.FromBase64String(XmlHelper.GetValue(node, "Image"))))
 	{
+		// The picture is copied, because an image read from a stream needs that stream for as
+		// long as it lives.
 		if(ms.Length > 0)
-			this.Load(Image.FromStream(ms));
+			using(Image image = Image.FromStream(ms))
+				this.Load(new Bitmap(image));
 	}
 
 	// Load all the spell areas and monster squares.

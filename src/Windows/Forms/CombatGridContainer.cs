@@ -2062,11 +2062,12 @@ namespace BelveZa.CombatGrid.Windows.Forms
 				Cursor = Cursors.WaitCursor;
 				_Grid.Save(this._FileName);
 				// Only IOException is caught. If another exception type comes out of Save, the
-				// wait cursor stays set, and the reset is skipped on the IOException path as well.
+				// wait cursor stays set.
 				Cursor = Cursors.Default;
 			}
 			catch (IOException ioe)
 			{
+				Cursor = Cursors.Default;
 				MessageBoxes.Error(this, "Error saving file", string.Format(CultureInfo.CurrentCulture,
 					"Could not save the file.\nReason:\n{0}", ioe.Message));
 				return false;
@@ -2112,8 +2113,8 @@ namespace BelveZa.CombatGrid.Windows.Forms
 			_OpenDialog.Title = "Open Combat Grid";
 			if (_OpenDialog.ShowDialog(this) == DialogResult.OK)
 			{
-				// The name is stored before loading, so a failed load still leaves Save pointing
-				// at the chosen file.
+				// Load clears the map before it reads the file, so a failed load leaves an
+				// untitled empty map, which Save does not write over the chosen file.
 				_FileName = _OpenDialog.FileName;
 				try
 				{
@@ -2121,8 +2122,10 @@ namespace BelveZa.CombatGrid.Windows.Forms
 					_Grid.Load(_FileName);
 					Cursor = Cursors.Default;
 				}
-				catch (IOException ioe)
+				catch (Exception ioe) when (ioe is IOException || ioe is System.Xml.XmlException)
 				{
+					_FileName = "";
+					Cursor = Cursors.Default;
 					MessageBoxes.Error(this, "Error opening file", string.Format(CultureInfo.CurrentCulture,
 						"Could not open the file.\nReason:\n{0}", ioe.Message));
 				}
@@ -2140,8 +2143,7 @@ namespace BelveZa.CombatGrid.Windows.Forms
 			_OpenDialog.DefaultExt = "bmp";
 			_OpenDialog.Filter = "All files|*.*|Bitmap files|*.bmp|JPEG files|*.jpg|GIF files|*.gif";
 			_OpenDialog.Title = "Open Background Image";
-			// After this the shared dialog keeps the image filter until a menu Open resets it; the
-			// toolbar Open does not reset it.
+			// After this the shared dialog keeps the image filter until an Open resets it.
 			if (_OpenDialog.ShowDialog(this) == DialogResult.OK)
 			{
 				try
@@ -2221,7 +2223,7 @@ namespace BelveZa.CombatGrid.Windows.Forms
 						// takes no room in the row.
 						location.X += (monster.Size.Width + 1) * _Grid.GridSquareSize.Width;
 					}
-					catch (IOException ioe)
+					catch (Exception ioe) when (ioe is IOException || ioe is System.Xml.XmlException)
 					{
 						MessageBoxes.Error(this, "Error opening monster", string.Format(
 							CultureInfo.CurrentCulture,
@@ -2699,13 +2701,16 @@ namespace BelveZa.CombatGrid.Windows.Forms
 		}
 
 		/// <summary>
-		/// Unlike the menu Open, this does not reset the shared dialog's filter, so it keeps
-		/// whatever the last use of the dialog left.
+		/// Like the menu Open, this puts the shared dialog's map settings back, which Open Image
+		/// changes.
 		/// </summary>
 		private void _OnTSFileOpenClick(object sender, EventArgs e)
 		{
 			if (!_DirtyCheck())
 				return;
+			_OpenDialog.DefaultExt = "cgd";
+			_OpenDialog.Filter = "Combat Grid files|*.cgd";
+			_OpenDialog.Title = "Open Combat Grid";
 			if (_OpenDialog.ShowDialog(this) == DialogResult.OK)
 			{
 				_FileName = _OpenDialog.FileName;
@@ -2715,8 +2720,10 @@ namespace BelveZa.CombatGrid.Windows.Forms
 					_Grid.Load(_FileName);
 					Cursor = Cursors.Default;
 				}
-				catch (IOException ioe)
+				catch (Exception ioe) when (ioe is IOException || ioe is System.Xml.XmlException)
 				{
+					_FileName = "";
+					Cursor = Cursors.Default;
 					MessageBoxes.Error(this, "Error opening file", string.Format(CultureInfo.CurrentCulture,
 						"Could not open the file.\nReason:\n{0}", ioe.Message));
 				}

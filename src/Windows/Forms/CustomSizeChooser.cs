@@ -17,12 +17,13 @@ namespace BelveZa.CombatGrid.Windows.Forms {
 		/// passed in, not the clamped value.
 		/// </summary>
 		public static System.Drawing.Size ShowPopup(System.Windows.Forms.IWin32Window owner, System.Drawing.Size selected) {
-			BelveZa.CombatGrid.Windows.Forms.CustomSizeChooser cs = new BelveZa.CombatGrid.Windows.Forms.CustomSizeChooser();
-			cs.SelectedSize = selected;
-			if (System.Windows.Forms.DialogResult.OK == cs.ShowDialog(owner)) {
-				return cs.SelectedSize;
+			using (BelveZa.CombatGrid.Windows.Forms.CustomSizeChooser cs = new BelveZa.CombatGrid.Windows.Forms.CustomSizeChooser()) {
+				cs.SelectedSize = selected;
+				if (System.Windows.Forms.DialogResult.OK == cs.ShowDialog(owner)) {
+					return cs.SelectedSize;
+				}
+				return selected;
 			}
-			return selected;
 		}
 		[System.ComponentModel.Category("Data")]
 		[System.ComponentModel.DefaultValue(typeof(System.Drawing.Size), "1, 1")]

@@ -145,7 +145,7 @@ namespace BelveZa.CombatGrid.Windows.Forms
 					_Monster.FileName = _OpenDialog.FileName;
 					this.LoadValues(this._Monster);
 				}
-				catch (IOException ex)
+				catch (Exception ex) when (ex is IOException || ex is System.Xml.XmlException)
 				{
 					MessageBoxes.Error(this, "Error opening monster", String.Format(
 						CultureInfo.CurrentCulture,
