@@ -208,6 +208,12 @@ namespace BelveZa.CombatGrid.Tests
 
 				control.ResizeBoxOutline.ResizeBoxSize = new Size(3, 3);
 				Assert.Equal("None", control.ModeAt(4, 4));
+
+				// A limit applies to each side on its own, and a maximum of 0 means no limit.
+				control.MaximumSize = new Size(80, 0);
+				Assert.Equal(new Size(80, 60), control.Size);
+				control.MinimumSize = new Size(90, 10);
+				Assert.Equal(new Size(90, 60), control.Size);
 			}
 		}
 	}

@@ -107,6 +107,10 @@ namespace BelveZa.CombatGrid.Tests
 				MonsterSquare square = grid.Controls.OfType<MonsterSquare>().Single();
 				square.Monster.HPCurrent = 5;
 				Assert.Equal(new[] { "Goblin", "Hit Points: 5 of 7 total" }, TooltipLines(square.Tooltip));
+				// With no part shown there is nothing to show.
+				square.Monster.Parts = MonsterParts.None;
+				square.Tooltip.Show();
+				Assert.False(square.Tooltip.Visible);
 
 				CircleSpellArea area = new CircleSpellArea();
 				area.SpellName = "Fireball {6d6} C:\\temp";

@@ -10,6 +10,14 @@ namespace BelveZa.CombatGrid.Tests
 {
 	public class MonsterTests
 	{
+		[Flags]
+		public enum SharedBits
+		{
+			[System.ComponentModel.Category("X")] Both = 0x3,
+			[System.ComponentModel.Category("X")] High = 0x2,
+			[System.ComponentModel.Category("Y")] Other = 0x4
+		}
+
 		internal static Monster CreateGoblin()
 		{
 			Monster monster = new Monster();
@@ -99,6 +107,25 @@ namespace BelveZa.CombatGrid.Tests
 				form.SaveValues(monster);
 			}
 			Assert.Equal(new Size(3, 3), monster.Size);
+		}
+
+		[Fact]
+		public void PartsEditorRebuildsForANewTypeAndOrsSharedBits()
+		{
+			using (System.Windows.Forms.Form form = new System.Windows.Forms.Form())
+			using (FlagsEnumCategorized editor = new FlagsEnumCategorized(typeof(MonsterParts), (ulong)MonsterParts.Default))
+			{
+				form.Controls.Add(editor);
+				form.Show();
+				Assert.Contains(editor.Controls.OfType<System.Windows.Forms.CheckBox>(), c => c.Text == "Name");
+
+				editor.EnumeratorType = typeof(SharedBits);
+				editor.CurrentValue = (ulong)SharedBits.Both;
+				System.Windows.Forms.CheckBox other = editor.Controls.OfType<System.Windows.Forms.CheckBox>().Single(c => c.Text == "Other");
+				typeof(System.Windows.Forms.Control).GetMethod("OnClick", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+					.Invoke(other, new object[] { EventArgs.Empty });
+				Assert.Equal((ulong)(SharedBits.Both | SharedBits.Other), editor.CurrentValue);
+			}
 		}
 
 		[Fact]

@@ -248,12 +248,12 @@ public class FlagsEnumCategorized : Panel {
 		this.Height = curHeight;
 		UpdateCheckValues();
 		_CreateFlag = false;
-		this.PerformLayout();
+		this.ResumeLayout(true);
 	}
 	protected override void OnLayout(LayoutEventArgs levent) {
 		base.OnLayout(levent);
 		// Every layout pass calls this, but it returns at once unless a rebuild is pending; the
-		// PerformLayout at its end triggers one more call that stops on the cleared flag.
+		// ResumeLayout at its end triggers one more call that stops on the cleared flag.
 		CreateCheckList();
 	}
 	protected void UpdateCategoriesForCurrentValue() {
@@ -276,22 +276,21 @@ public class FlagsEnumCategorized : Panel {
 		}
 	}
 	protected void UpdateCurrentValue() {
-		// loop through all categories and sum the checked values
+		// loop through all categories and OR the checked values, so bits that two items share
+		// are set once; e.g. 0x3 and 0x2 both checked give 0x3.
 		ulong newVal = 0;
-		// Values are added rather than OR'd, so two items that share bits are counted twice; e.g.
-		// 0x3 and 0x2 both checked give 0x5.
 		for(int i = 0; i < Categories.Count; i++) {
 			ListCategory cat = Categories[i];
 			CheckState state = cat.CheckState;
 			if(state == CheckState.Checked) {
-				// For a fully checked category cat.Value already sums the checked items, so every
-				// item bit is added once; Unchecked categories add nothing.
-				newVal += cat.Value;
+				// For a fully checked category cat.Value already ORs the checked items;
+				// Unchecked categories add nothing.
+				newVal |= cat.Value;
 			}
 			else if(state == CheckState.Indeterminate) {
 				for(int j = 0; j < cat.Items.Count; j++) {
 					if(cat.Items[j].Checked) {
-						newVal += cat.Items[j].Value;
+						newVal |= cat.Items[j].Value;
 					}
 				}
 			}
@@ -568,7 +567,7 @@ public class FlagsEnumCategorized : Panel {
 		#region " Public Properties "
 		public ListCategoryItemCollection Items { get { return _Items; } }
 		/// <summary>
-		/// A category with items has no value of its own: it reports the sum of its checked items,
+		/// A category with items has no value of its own: it reports the OR of its checked items,
 		/// so unchecked items contribute nothing. With no items it returns the stored value set
 		/// from its title field.
 		/// </summary>
@@ -577,7 +576,7 @@ public class FlagsEnumCategorized : Panel {
 				if(Items.Count > 0) {
 					ulong val = 0;
 					foreach(ListCategoryItem item in Items) {
-						if(item.Checked) { val += item.Value; }
+						if(item.Checked) { val |= item.Value; }
 					}
 					return val;
 				}

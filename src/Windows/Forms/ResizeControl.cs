@@ -67,10 +67,11 @@ namespace BelveZa.CombatGrid.Windows.Forms
 				{
 					_Maximum = value;
 
-					// Growing past the new maximum is clamped by setting both dimensions to it, so
-					// a control of 200x50 with a maximum of 100x100 becomes 100x100.
-					if( Width > _Maximum.Width || Height > _Maximum.Height )
-						Size = _Maximum;
+					// Each dimension past the new maximum is clamped to it on its own, and a
+					// dimension of 0 means no limit, so a control of 200x50 with a maximum of
+					// 100x0 becomes 100x50.
+					if( (_Maximum.Width > 0 && Width > _Maximum.Width) || (_Maximum.Height > 0 && Height > _Maximum.Height) )
+						Size = new Size( _Maximum.Width > 0 ? Math.Min( Width, _Maximum.Width ) : Width, _Maximum.Height > 0 ? Math.Min( Height, _Maximum.Height ) : Height );
 
 					OnMaximumSizeChanged(EventArgs.Empty);
 				}
@@ -91,9 +92,9 @@ namespace BelveZa.CombatGrid.Windows.Forms
 				{
 					_Minimum = value;
 
-					// Likewise dropping below the new minimum sets the whole size to the minimum.
+					// Likewise each dimension below the new minimum is raised to it on its own.
 					if( Width < _Minimum.Width || Height < _Minimum.Height )
-						Size = _Minimum;
+						Size = new Size( Math.Max( Width, _Minimum.Width ), Math.Max( Height, _Minimum.Height ) );
 
 					OnMinimumSizeChanged(EventArgs.Empty);
 				}
@@ -397,6 +398,10 @@ namespace BelveZa.CombatGrid.Windows.Forms
 				_CursorBackup = this.Cursor;				
 				this.Cursor = cursor;
 			}
+			// a backup is already set when the mouse moves straight
+			// from one handle to another, so only the cursor changes.
+			else if( _CursorBackup != null )
+				this.Cursor = cursor;
 		}
 		/// <summary>
 		/// Restores the cursor
@@ -619,7 +624,12 @@ namespace BelveZa.CombatGrid.Windows.Forms
 					int minHeight = ( MinimumSize.Height > 0) ? MinimumSize.Height : 1;
 
 					if( width < minWidth )
+					{
 						width = minWidth;
+						// As for the maximum below, a left edge drag keeps the right edge where
+						// it started.
+						x = _StartingLoc.X + _StartingSize.Width - minWidth;
+					}
 					if( MaximumSize.Width > 0 && width > MaximumSize.Width )
 					{
 						width = MaximumSize.Width;
@@ -630,7 +640,10 @@ namespace BelveZa.CombatGrid.Windows.Forms
 					}
 
 					if( height < minHeight )
+					{
 						height = minHeight;
+						y = _StartingLoc.Y + _StartingSize.Height - minHeight;
+					}
 					if( MaximumSize.Height > 0 && height > MaximumSize.Height )
 					{
 						height = MaximumSize.Height;

@@ -120,12 +120,12 @@ namespace BelveZa.CombatGrid.Windows.Forms
         }
 
         /// <summary>
-        /// Does nothing when disabled or when there is no RTF; it places the window against the
-        /// anchor before showing and keeps focus on the anchor.
+        /// Does nothing when disabled or when the RTF holds no text; it places the window against
+        /// the anchor before showing and keeps focus on the anchor.
         /// </summary>
         public new void Show()
         {
-            if( Enabled && _Text.Rtf.Length > 0 )
+            if( Enabled && _Text.Text.Length > 0 )
             {
                 if( AnchorControl != null )
                 {
@@ -138,14 +138,14 @@ namespace BelveZa.CombatGrid.Windows.Forms
         }
 
         /// <summary>
-        /// Subscriptions are added only once, so choosing a different control later keeps the first
-        /// control's handlers attached.
+        /// The previous control's handlers are removed before the new control's are added.
         /// </summary>
         public void AnchorTo( Control control )
         {
             if( control == null )
                 throw new ArgumentNullException( "control" );
 
+            UnregisterEventsForControl();
             AnchorControl = control;
             RegisterEventsForControl();
             UpdateAnchor( control.RectangleToScreen( control.ClientRectangle ) );

@@ -28,7 +28,7 @@ namespace BelveZa.CombatGrid.Windows.Forms
 		/// </summary>
 		[Category("Behavior")]
 		[Description ("Indicates if the control can be selected.")]
-		[DefaultValue(false)]
+		[DefaultValue(true)]
 		public bool CanSelect
 		{
 			get { return _CanSelect; }
