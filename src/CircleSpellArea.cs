@@ -45,9 +45,9 @@ namespace BelveZa.CombatGrid
 		/// The preset that matches Radius; a radius with no preset gives a value that names none.
 		/// </summary>
 		[Browsable(false)]
-		public CommonRadian SpellRadius
+		public CommonRadius SpellRadius
 		{
-			get { return (CommonRadian)Radius; }
+			get { return (CommonRadius)Radius; }
 		}
 
 		public override object Clone()

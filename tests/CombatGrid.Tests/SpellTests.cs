@@ -44,7 +44,7 @@ namespace BelveZa.CombatGrid.Tests
 		public void RadiusSetsSquaresPresetAndControlSize()
 		{
 			CircleSpellArea area = new CircleSpellArea();
-			Assert.Equal(CommonRadian.FiveFoot, area.SpellRadius);
+			Assert.Equal(CommonRadius.FiveFoot, area.SpellRadius);
 			using (CircleSpell spell = new CircleSpell(area))
 			{
 				spell.SnapGridSize = new Size(20, 20);
@@ -52,11 +52,11 @@ namespace BelveZa.CombatGrid.Tests
 
 				area.Radius = 40;
 				Assert.Equal(8, area.RadiusInGridSquares);
-				Assert.Equal(CommonRadian.FortyFoot, area.SpellRadius);
+				Assert.Equal(CommonRadius.FortyFoot, area.SpellRadius);
 				Assert.Equal(new Size(321, 321), spell.Size);
 
 				area.Radius = 15;
-				Assert.False(Enum.IsDefined(typeof(CommonRadian), area.SpellRadius));
+				Assert.False(Enum.IsDefined(typeof(CommonRadius), area.SpellRadius));
 				Assert.Equal(new Size(121, 121), spell.Size);
 			}
 		}

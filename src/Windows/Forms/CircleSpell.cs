@@ -155,7 +155,7 @@ namespace BelveZa.CombatGrid.Windows.Forms
 
 		#endregion
 
-		#region IXmlData Members
+		#region IXmlObject Members
 		/// <summary>
 		/// Gets an XmlElement that contains the settings for this control.
 		/// </summary>

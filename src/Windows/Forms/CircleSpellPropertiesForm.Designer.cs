@@ -55,7 +55,7 @@ namespace BelveZa.CombatGrid.Windows.Forms
 			System.Windows.Forms.GroupBox _NotesGroup = new System.Windows.Forms.GroupBox();
 			System.Windows.Forms.GroupBox _SizeGroup = new System.Windows.Forms.GroupBox();
 			System.Windows.Forms.Label _CustomRadiusLabel = new System.Windows.Forms.Label();
-			System.Windows.Forms.Label _PreDefinedRadianLabel = new System.Windows.Forms.Label();
+			System.Windows.Forms.Label _PreDefinedRadiusLabel = new System.Windows.Forms.Label();
 			System.Windows.Forms.Button _OKButton = new System.Windows.Forms.Button();
 			System.Windows.Forms.Button _CancelButton = new System.Windows.Forms.Button();
 			_ColorGroup.SuspendLayout();
@@ -179,7 +179,7 @@ namespace BelveZa.CombatGrid.Windows.Forms
 			// 
 			_SizeGroup.Controls.Add(this._CustomRadiusNumber);
 			_SizeGroup.Controls.Add(_CustomRadiusLabel);
-			_SizeGroup.Controls.Add(_PreDefinedRadianLabel);
+			_SizeGroup.Controls.Add(_PreDefinedRadiusLabel);
 			_SizeGroup.Controls.Add(this._CustomRadius);
 			_SizeGroup.Controls.Add(this._EightyFootRadius);
 			_SizeGroup.Controls.Add(this._FortyFootRadius);
@@ -227,15 +227,15 @@ namespace BelveZa.CombatGrid.Windows.Forms
 			_CustomRadiusLabel.TabIndex = 0;
 			_CustomRadiusLabel.Text = "Custom Radius";
 			// 
-			// _PreDefinedRadianLabel
+			// _PreDefinedRadiusLabel
 			// 
-			_PreDefinedRadianLabel.AutoSize = true;
-			_PreDefinedRadianLabel.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
-			_PreDefinedRadianLabel.Location = new System.Drawing.Point(6, 18);
-			_PreDefinedRadianLabel.Name = "_PreDefinedRadianLabel";
-			_PreDefinedRadianLabel.Size = new System.Drawing.Size(118, 13);
-			_PreDefinedRadianLabel.TabIndex = 0;
-			_PreDefinedRadianLabel.Text = "Pre-Defined Radian";
+			_PreDefinedRadiusLabel.AutoSize = true;
+			_PreDefinedRadiusLabel.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
+			_PreDefinedRadiusLabel.Location = new System.Drawing.Point(6, 18);
+			_PreDefinedRadiusLabel.Name = "_PreDefinedRadiusLabel";
+			_PreDefinedRadiusLabel.Size = new System.Drawing.Size(118, 13);
+			_PreDefinedRadiusLabel.TabIndex = 0;
+			_PreDefinedRadiusLabel.Text = "Pre-Defined Radian";
 			// 
 			// _CustomRadius
 			// 
@@ -248,7 +248,7 @@ namespace BelveZa.CombatGrid.Windows.Forms
 			this._CustomRadius.TabStop = true;
 			this._CustomRadius.Text = "Custom";
 			this._CustomRadius.UseVisualStyleBackColor = true;
-			this._CustomRadius.CheckedChanged += new System.EventHandler(this._OnRadienCheckChange);
+			this._CustomRadius.CheckedChanged += new System.EventHandler(this._OnRadiusCheckChange);
 			// 
 			// _EightyFootRadius
 			// 
@@ -260,7 +260,7 @@ namespace BelveZa.CombatGrid.Windows.Forms
 			this._EightyFootRadius.TabStop = true;
 			this._EightyFootRadius.Text = "80 Foot Radius";
 			this._EightyFootRadius.UseVisualStyleBackColor = true;
-			this._EightyFootRadius.CheckedChanged += new System.EventHandler(this._OnRadienCheckChange);
+			this._EightyFootRadius.CheckedChanged += new System.EventHandler(this._OnRadiusCheckChange);
 			// 
 			// _FortyFootRadius
 			// 
@@ -272,7 +272,7 @@ namespace BelveZa.CombatGrid.Windows.Forms
 			this._FortyFootRadius.TabStop = true;
 			this._FortyFootRadius.Text = "40 Foot Radius";
 			this._FortyFootRadius.UseVisualStyleBackColor = true;
-			this._FortyFootRadius.CheckedChanged += new System.EventHandler(this._OnRadienCheckChange);
+			this._FortyFootRadius.CheckedChanged += new System.EventHandler(this._OnRadiusCheckChange);
 			// 
 			// _TwentyFootRadius
 			// 
@@ -284,7 +284,7 @@ namespace BelveZa.CombatGrid.Windows.Forms
 			this._TwentyFootRadius.TabStop = true;
 			this._TwentyFootRadius.Text = "20 Foot Radius";
 			this._TwentyFootRadius.UseVisualStyleBackColor = true;
-			this._TwentyFootRadius.CheckedChanged += new System.EventHandler(this._OnRadienCheckChange);
+			this._TwentyFootRadius.CheckedChanged += new System.EventHandler(this._OnRadiusCheckChange);
 			// 
 			// _TenFootRadius
 			// 
@@ -296,7 +296,7 @@ namespace BelveZa.CombatGrid.Windows.Forms
 			this._TenFootRadius.TabStop = true;
 			this._TenFootRadius.Text = "10 Foot Radius";
 			this._TenFootRadius.UseVisualStyleBackColor = true;
-			this._TenFootRadius.CheckedChanged += new System.EventHandler(this._OnRadienCheckChange);
+			this._TenFootRadius.CheckedChanged += new System.EventHandler(this._OnRadiusCheckChange);
 			// 
 			// _FiveFootRadius
 			// 
@@ -308,7 +308,7 @@ namespace BelveZa.CombatGrid.Windows.Forms
 			this._FiveFootRadius.TabStop = true;
 			this._FiveFootRadius.Text = "5 Foot Radius";
 			this._FiveFootRadius.UseVisualStyleBackColor = true;
-			this._FiveFootRadius.CheckedChanged += new System.EventHandler(this._OnRadienCheckChange);
+			this._FiveFootRadius.CheckedChanged += new System.EventHandler(this._OnRadiusCheckChange);
 			// 
 			// _OKButton
 			// 

@@ -58,15 +58,15 @@ namespace BelveZa.CombatGrid.Windows.Forms
 			_CustomRadiusNumber.Value = Convert.ToDecimal( spell.Radius );
 			switch ( spell.SpellRadius )
 			{
-				case CommonRadian.FiveFoot:
+				case CommonRadius.FiveFoot:
 					_FiveFootRadius.Checked = true;break;
-				case CommonRadian.TenFoot:
+				case CommonRadius.TenFoot:
 					_TenFootRadius.Checked = true;break;
-				case CommonRadian.TwentyFoot:
+				case CommonRadius.TwentyFoot:
 					_TwentyFootRadius.Checked = true;break;
-				case CommonRadian.FortyFoot:
+				case CommonRadius.FortyFoot:
 					_FortyFootRadius.Checked = true;break;
-				case CommonRadian.EightyFoot:
+				case CommonRadius.EightyFoot:
 					_EightyFootRadius.Checked = true;break;
 				// Any radius that does not match a preset selects Custom, which is disabled at
 				// design time.
@@ -100,7 +100,7 @@ namespace BelveZa.CombatGrid.Windows.Forms
 		/// check and once for the one gaining it. Only the button that is now checked sets the
 		/// value. When Custom is checked, the value is left unchanged.
 		/// </summary>
-		private void _OnRadienCheckChange( object sender, EventArgs e )
+		private void _OnRadiusCheckChange( object sender, EventArgs e )
 		{
 			if ( _LoadFlag )
 				return;

@@ -607,11 +607,11 @@ public const string DefaultXmlNodeName = "CombatGrid";
 		}
 		#endregion
 
-		#region OnDrawElemenstEdited
-		protected override void OnDrawElemenstEdited(EventArgs e)
+		#region OnDrawElementsEdited
+		protected override void OnDrawElementsEdited(EventArgs e)
 		{
 			this._HasChanged = true;
-			base.OnDrawElemenstEdited (e);
+			base.OnDrawElementsEdited (e);
 		}
 		#endregion
 

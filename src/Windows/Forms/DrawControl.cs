@@ -45,7 +45,7 @@ namespace BelveZa.CombatGrid.Windows.Forms
     private bool _PolygonFlag;
     private bool _DrawingSuspended;
     private bool _ControlsLockedFlag;
-    private bool _EventRasiedFromChild;
+    private bool _EventRaisedFromChild;
 
     #endregion // Private Fields
 
@@ -440,7 +440,7 @@ namespace BelveZa.CombatGrid.Windows.Forms
     {
       get
       {
-        return _EventRasiedFromChild;
+        return _EventRaisedFromChild;
       }
     }
 
@@ -459,7 +459,7 @@ namespace BelveZa.CombatGrid.Windows.Forms
       // the redo list is emptied as well.
       Elements.Clear(true);
       RedoElements.Clear(true);
-      OnDrawElemenstEdited(EventArgs.Empty);
+      OnDrawElementsEdited(EventArgs.Empty);
       Invalidate();
     }
 
@@ -484,7 +484,7 @@ namespace BelveZa.CombatGrid.Windows.Forms
         IDrawElement drawElement = Elements[Elements.Count - 1];
         Elements.Remove(drawElement);
         RedoElements.Add(drawElement);
-        OnDrawElemenstEdited(EventArgs.Empty);
+        OnDrawElementsEdited(EventArgs.Empty);
         Invalidate();
       }
     }
@@ -496,7 +496,7 @@ namespace BelveZa.CombatGrid.Windows.Forms
         IDrawElement drawElement = RedoElements[RedoElements.Count - 1];
         RedoElements.Remove(drawElement);
         Elements.Add(drawElement);
-        OnDrawElemenstEdited(EventArgs.Empty);
+        OnDrawElementsEdited(EventArgs.Empty);
         Invalidate();
       }
     }
@@ -594,7 +594,7 @@ namespace BelveZa.CombatGrid.Windows.Forms
       Console.WriteLine(image.Size);
       // Inserted images join the element list, so Undo can remove them like drawn elements.
       Elements.Add(new ImageDrawElement(image, location));
-      OnDrawElemenstEdited(EventArgs.Empty);
+      OnDrawElementsEdited(EventArgs.Empty);
       Invalidate();
       return true;
     }
@@ -676,7 +676,7 @@ namespace BelveZa.CombatGrid.Windows.Forms
     /// Raises the <see cref="DrawElementsEdited"/> event.
     /// </summary>
     /// <param name="e">An <see cref="EventArgs"/> that contains the event data.</param>
-    protected virtual void OnDrawElemenstEdited(EventArgs e)
+    protected virtual void OnDrawElementsEdited(EventArgs e)
     {
       if (DrawElementsEdited != null)
       {
@@ -805,7 +805,7 @@ namespace BelveZa.CombatGrid.Windows.Forms
               // The element is added on press, so it is visible and undoable while still being
               // drawn.
               Elements.Add(CurrentElement);
-              OnDrawElemenstEdited(EventArgs.Empty);
+              OnDrawElementsEdited(EventArgs.Empty);
             }
           }
         }
@@ -941,37 +941,37 @@ namespace BelveZa.CombatGrid.Windows.Forms
 
     private void _OnChildControlDoubleClick(object sender, EventArgs e)
     {
-      _EventRasiedFromChild = true;
+      _EventRaisedFromChild = true;
       OnDoubleClick(EventArgs.Empty);
-      _EventRasiedFromChild = false;
+      _EventRaisedFromChild = false;
     }
 
     private void _OnChildControlMouseDown(object sender, MouseEventArgs e)
     {
-      _EventRasiedFromChild = true;
+      _EventRaisedFromChild = true;
       // Child coordinates are changed to this control's client coordinates through screen space.
       // For example, a child at (100, 50) clicked at (5, 5) gives (105, 55).
       Point p = PointToClient(((Control)sender).PointToScreen(e.Location));
       // The flag is set only for the length of the forwarded call. If the handler throws, it stays
       // true.
       OnMouseDown(new MouseEventArgs(e.Button, e.Clicks, p.X, p.Y, e.Delta));
-      _EventRasiedFromChild = false;
+      _EventRaisedFromChild = false;
     }
 
     private void _OnChildControlMouseUp(object sender, MouseEventArgs e)
     {
-      _EventRasiedFromChild = true;
+      _EventRaisedFromChild = true;
       Point p = PointToClient(((Control)sender).PointToScreen(e.Location));
       OnMouseUp(new MouseEventArgs(e.Button, e.Clicks, p.X, p.Y, e.Delta));
-      _EventRasiedFromChild = false;
+      _EventRaisedFromChild = false;
     }
 
     private void _OnChildControlMouseMove(object sender, MouseEventArgs e)
     {
-      _EventRasiedFromChild = true;
+      _EventRaisedFromChild = true;
       Point p = PointToClient(((Control)sender).PointToScreen(e.Location));
       OnMouseMove(new MouseEventArgs(e.Button, e.Clicks, p.X, p.Y, e.Delta));
-      _EventRasiedFromChild = false;
+      _EventRaisedFromChild = false;
     }
 
     #endregion // Private Instance Methods

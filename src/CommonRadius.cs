@@ -3,7 +3,7 @@ namespace BelveZa.CombatGrid
 	/// <summary>
 	/// The preset spell radii; each value is the radius in feet.
 	/// </summary>
-	enum CommonRadian
+	enum CommonRadius
 	{
 		FiveFoot = 5,
 		TenFoot = 10,
