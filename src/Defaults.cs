@@ -21,7 +21,7 @@ namespace BelveZa.CombatGrid
         public static byte MonsterTransparency
         {
             // Half of the 0 to 255 alpha range, so monsters are drawn about half transparent.
-            get { return (byte)128; }
+            get { return 128; }
         }
 
         public static Color SpellColor
@@ -31,7 +31,7 @@ namespace BelveZa.CombatGrid
 
         public static byte SpellTransparency
         {
-            get { return (byte)128; }
+            get { return 128; }
         }
     }
 }

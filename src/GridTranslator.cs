@@ -70,8 +70,8 @@ namespace BelveZa.CombatGrid
          public Point TranslateToGrid(int x, int y)
         {
             return new Point(
-                (int) Math.Floor((double) x / (double) GridSquareSize.Width) + 1,
-                (int) Math.Floor((double) y / (double) GridSquareSize.Height) + 1);
+                (int) Math.Floor((double) x / GridSquareSize.Width) + 1,
+                (int) Math.Floor((double) y / GridSquareSize.Height) + 1);
         }
 	}
 }

@@ -91,8 +91,8 @@ namespace BelveZa.CombatGrid.Drawing
         public static Line Round(LineF value)
         {
             return new Line(
-                (int)Math.Round((double)value.X1, 0), (int)Math.Round((double)value.Y1, 0),
-                (int)Math.Round((double)value.X2, 0), (int)Math.Round((double)value.Y2, 0));
+                (int)Math.Round(value.X1, 0), (int)Math.Round(value.Y1, 0),
+                (int)Math.Round(value.X2, 0), (int)Math.Round(value.Y2, 0));
         }
         /// <summary>
         /// The cast cuts toward zero: 1.8 becomes 1 and -1.8 becomes -1.

@@ -17,7 +17,7 @@ namespace BelveZa.CombatGrid.Drawing
 		#region Construction/Destruction
 
 		public Shape()
-			: this( new Border( 1f, AreaBorderStyle.Solid, Color.Black ), Color.White, ( byte ) 0, new GraphicsPath( FillMode.Winding ) )
+			: this( new Border( 1f, AreaBorderStyle.Solid, Color.Black ), Color.White, 0, new GraphicsPath( FillMode.Winding ) )
 		{ }
 
 		/// <summary>

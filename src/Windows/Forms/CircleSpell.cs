@@ -85,7 +85,7 @@ namespace BelveZa.CombatGrid.Windows.Forms
 				Size defaultSquareSize = Defaults.GridSquareSize;
 				// This is two grid squares plus one pixel for the center line. For example, a
 				// 20x20 square gives 41x41.
-				return new Size(defaultSquareSize.Width * 2 + 1, Defaults.GridSquareSize.Height * 2 + 1);
+				return new Size(defaultSquareSize.Width * 2 + 1, defaultSquareSize.Height * 2 + 1);
 			}
 		}
 		#endregion

@@ -105,16 +105,16 @@ namespace BelveZa.CombatGrid.Windows.Forms
 			if ( _LoadFlag )
 				return;
 			if ( _FiveFootRadius.Checked )
-				_CustomRadiusNumber.Value = Convert.ToDecimal( 5 );
+				_CustomRadiusNumber.Value = ( decimal )CommonRadius.FiveFoot;
 			else if ( _TenFootRadius.Checked )
-				_CustomRadiusNumber.Value = Convert.ToDecimal( 10 );
+				_CustomRadiusNumber.Value = ( decimal )CommonRadius.TenFoot;
 			else if ( _TwentyFootRadius.Checked )
-				_CustomRadiusNumber.Value = Convert.ToDecimal( 20 );
+				_CustomRadiusNumber.Value = ( decimal )CommonRadius.TwentyFoot;
 			else if ( _FortyFootRadius.Checked )
 
-				_CustomRadiusNumber.Value = Convert.ToDecimal( 40 );
+				_CustomRadiusNumber.Value = ( decimal )CommonRadius.FortyFoot;
 			else if ( _EightyFootRadius.Checked )
-				_CustomRadiusNumber.Value = Convert.ToDecimal( 80 );
+				_CustomRadiusNumber.Value = ( decimal )CommonRadius.EightyFoot;
 		}
 		private void _OnCustomRadiusValueChanged( object sender, EventArgs e )
 		{
@@ -122,17 +122,17 @@ namespace BelveZa.CombatGrid.Windows.Forms
 				return;
 			// The value is rounded to the nearest whole number first. Values that do not match a
 			// preset leave the current radio selection as it is.
-			switch ( Convert.ToInt32( _CustomRadiusNumber.Value ) )
+			switch ( ( CommonRadius )Convert.ToInt32( _CustomRadiusNumber.Value ) )
 			{
-				case 5:
+				case CommonRadius.FiveFoot:
 					_FiveFootRadius.Checked = true;break;
-				case 10:
+				case CommonRadius.TenFoot:
 					_TenFootRadius.Checked = true;break;
-				case 20:
+				case CommonRadius.TwentyFoot:
 					_TwentyFootRadius.Checked = true;break;
-				case 40:
+				case CommonRadius.FortyFoot:
 					_FortyFootRadius.Checked = true;break;
-				case 80:
+				case CommonRadius.EightyFoot:
 					_EightyFootRadius.Checked = true;break;
 			}
 		}
@@ -148,7 +148,7 @@ namespace BelveZa.CombatGrid.Windows.Forms
 		{
 			// Shows the trackbar value as a percentage of 255. For example, a value of 128 gives
 			// 128/255×100 = 50.2, which displays as "50%".
-			_TransparencyPercent.Text = String.Format( CultureInfo.CurrentCulture, "{0}%", Convert.ToInt32( Math.Round( ( double )_Transparensy.Value / ( double )255 * ( double )100 ) ) );
+			_TransparencyPercent.Text = String.Format( CultureInfo.CurrentCulture, "{0}%", Convert.ToInt32( Math.Round( ( double )_Transparensy.Value / 255 * 100 ) ) );
 		}
 		#endregion
 

@@ -391,7 +391,7 @@ public class FlagsEnumCategorized : Panel {
 	// private method to check for a power of 2
 	private static bool _IsPowerOf2(ulong value) {
 		// <= 2 is always true!
-		if(value <= (ulong) 2) { return true; }
+		if(value <= 2) { return true; }
 		// check for odd values
 		if(value % 2 == 1) { return false; }
 

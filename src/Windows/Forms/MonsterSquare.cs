@@ -101,7 +101,7 @@ namespace BelveZa.CombatGrid.Windows.Forms
 				Size defgrid = Defaults.GridSquareSize;
 				// One pixel wider and taller than a grid square, matching the size _AdjustSize
 				// gives a 1x1 monster.
-				return new Size(defgrid.Width + 1, Defaults.GridSquareSize.Height + 1);
+				return new Size(defgrid.Width + 1, defgrid.Height + 1);
 			}
 		}
 

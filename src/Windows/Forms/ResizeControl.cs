@@ -318,7 +318,7 @@ namespace BelveZa.CombatGrid.Windows.Forms
 
 				if( SnapGridSize.Height > 1 )
 				{
-					newLocation.Y = (int)Math.Round(((float)newLocation.Y / (float)SnapGridSize.Height)) * SnapGridSize.Height;
+					newLocation.Y = (int)Math.Round(newLocation.Y / (float)SnapGridSize.Height) * SnapGridSize.Height;
 				}
 
 				// The top left corner is kept inside the parent's client area; the control may
@@ -548,7 +548,7 @@ namespace BelveZa.CombatGrid.Windows.Forms
 
 				if (SnapGridSize.Height > 1)
 				{
-					resizeOffset.Y = (int)Math.Round(((float)resizeOffset.Y / (float)SnapGridSize.Height)) * SnapGridSize.Height;
+					resizeOffset.Y = (int)Math.Round(resizeOffset.Y / (float)SnapGridSize.Height) * SnapGridSize.Height;
 				}
 
 				switch( CurrentResizeMode )
