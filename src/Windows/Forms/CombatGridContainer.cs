@@ -2694,40 +2694,12 @@ namespace BelveZa.CombatGrid.Windows.Forms
 
 		private void _OnTSFileNewClick(object sender, EventArgs e)
 		{
-			if (!_DirtyCheck())
-				return;
-			_Grid.New();
-			_FileName = "";
+			_OnMIFileNewClick(sender, e);
 		}
 
-		/// <summary>
-		/// Like the menu Open, this puts the shared dialog's map settings back, which Open Image
-		/// changes.
-		/// </summary>
 		private void _OnTSFileOpenClick(object sender, EventArgs e)
 		{
-			if (!_DirtyCheck())
-				return;
-			_OpenDialog.DefaultExt = "cgd";
-			_OpenDialog.Filter = "Combat Grid files|*.cgd";
-			_OpenDialog.Title = "Open Combat Grid";
-			if (_OpenDialog.ShowDialog(this) == DialogResult.OK)
-			{
-				_FileName = _OpenDialog.FileName;
-				try
-				{
-					Cursor = Cursors.WaitCursor;
-					_Grid.Load(_FileName);
-					Cursor = Cursors.Default;
-				}
-				catch (Exception ioe) when (ioe is IOException || ioe is System.Xml.XmlException)
-				{
-					_FileName = "";
-					Cursor = Cursors.Default;
-					MessageBoxes.Error(this, "Error opening file", string.Format(CultureInfo.CurrentCulture,
-						"Could not open the file.\nReason:\n{0}", ioe.Message));
-				}
-			}
+			_OnMIFileOpenClick(sender, e);
 		}
 
 		private void _OnTSFileSaveClick(object sender, EventArgs e) { _Save(); }
