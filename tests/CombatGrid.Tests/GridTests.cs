@@ -87,12 +87,17 @@ namespace BelveZa.CombatGrid.Tests
 				Assert.Empty(grid.Controls);
 
 				grid.AddMonster(MonsterSize.Huge, Size.Empty, new Point(0, 0));
-				((MonsterSquare)grid.Controls[0]).Selected = true;
+				grid.AddSpellArea(new CircleSpellArea(), new Point(100, 100));
+				MonsterSquare square = grid.Controls.OfType<MonsterSquare>().Single();
+				square.Selected = true;
+				RtfTooltip[] tooltips = { square.Tooltip, grid.Controls.OfType<CircleSpell>().Single().Tooltip };
 				bool raised = false;
 				grid.MonsterSelectionChanged += (sender, e) => raised = true;
 				grid.New();
 				Assert.Null(grid.SelectedControl);
 				Assert.True(raised);
+				// The tooltips, windows of their own, go with the removed controls.
+				Assert.All(tooltips, t => Assert.True(t.IsDisposed));
 			}
 		}
 

@@ -140,6 +140,17 @@ namespace BelveZa.CombatGrid.Windows.Forms
 			RotateClockwise();
 		}
 
+		/// <summary>
+		/// Disposes the tooltip, a window of its own, with this control.
+		/// </summary>
+		protected override void Dispose(bool disposing)
+		{
+			if (disposing)
+				_Tooltip.Dispose();
+
+			base.Dispose(disposing);
+		}
+
 		#endregion
 
 		#region Internal Methods

@@ -75,5 +75,13 @@ namespace BelveZa.CombatGrid.Windows.Forms
 
 			base.OnMouseMove(e);
 		}
+
+		protected override void Dispose(bool disposing)
+		{
+			if (disposing)
+				_Tooltip.Dispose();
+
+			base.Dispose(disposing);
+		}
 	}
 }
